@@ -9,7 +9,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
   using System.Diagnostics;
   using System.Diagnostics.CodeAnalysis;
 
-  using DRAVEVIO.Robotics.Controllers.EventLogDomain;
 
 
   #region -------------- PM XML SETUP FILE DEFINITION ------------

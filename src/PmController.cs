@@ -2,7 +2,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 {
   using System;
 
-  using DRAVEVIO.Robotics.Controllers.EventLogDomain;
 
   /// <summary>
   /// A named controller and the IO signals configured for it. The signal collection starts empty

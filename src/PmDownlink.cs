@@ -1,6 +1,5 @@
 using System;
 using DRAVEVIO.Robotics.Tps.Resources;
-using DRAVEVIO.Robotics.Controllers.Discovery;
 using DRAVEVIO.Robotics.Controllers.IOSystemDomain;
 using DRAVEVIO.Robotics.Controllers;
 

@@ -382,12 +382,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     };
 
 
-    // State error: an error has occurred, passes a string message to the subscriber
-    public delegate void StateErrorEventHandler(StateErrorArgs e);
-
-    // State update: PM state update, passes new and old states
-    public delegate void StateUpdateEventHandler(StateUpdateArgs e);
-
     /// <summary>
     /// Delegate that is used in the event ProjectRequestFailedEvent.
     /// </summary>

@@ -5,8 +5,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
   using System.Text;
 
   using DRAVEVIO.Robotics.Controllers;
-  using DRAVEVIO.Robotics.Controllers.MotionDomain;
-  using DRAVEVIO.Robotics.Controllers.Schedulers;
   using DRAVEVIO.Robotics.Controllers.RapidDomain;
   using DRAVEVIO.Robotics.Controllers.IOSystemDomain;
   using DRAVEVIO.Robotics.Controllers.FileSystemDomain;
@@ -1086,11 +1084,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     /// Function PmProject::StateMachine_StateError
     /// </summary>
     /// ----------------------------------------------------------------------
-    private void StateMachine_StateError(StateErrorArgs e)
+    private void StateMachine_StateError(object sender, StateErrorArgs e)
     {
       if (StateError != null)
       {
-        StateError(e);
+        StateError(this, e);
       }
     } // end PmProject::StateMachine_StateError
 
@@ -1590,7 +1588,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     /// ----------------------------------------------------------------------
     private void MapFlowStopOptions(ref PMRC_CONTEXT_STOP_TYPE outState, PmFlow.StopOptions inState)
     {
-      // The default is used for any option without a case below. For example, StopOptions.NONE
+      // The default is used for any option without a case below. For example, StopOptions.UNDO
       // maps to stop after the current cycle.
       outState = PMRC_CONTEXT_STOP_TYPE.PMRC_STOP_CONTEXT_AFTER_CURRENT_CYCLE;
 
@@ -1866,7 +1864,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         PmProject.ErrorRecEventArgs exc = new PmProject.ErrorRecEventArgs("name");
         // Only a recovery that reports OK restarts the flow and raises ErrorRecState. Other
         // statuses are ignored here.
-        if (e.Status == PMRC_FLOW_ERR_STATE.PMRC_FLOW_ERR_STATE_OK)
+        if (e.Status == PMRC_STATUS.PMRC_STATUS_OK)
         {
           foreach (PmFlow flow in _collFlows)
           {
@@ -2325,7 +2323,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         if (flow != null)
         {
           // A flow with no stop option gets a start request instead of a stop.
-          if (flow.StopOption == PmFlow.StopOptions.NONE)
+          if (flow.StopOption == PmFlow.StopOptions.UNDO)
           {
             RequestFlowStart(name);
           }

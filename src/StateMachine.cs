@@ -1,7 +1,5 @@
 using System;
 using DRAVEVIO.Robotics.Controllers;
-using DRAVEVIO.Robotics.Controllers.Discovery;
-using DRAVEVIO.Robotics.Controllers.EventLogDomain;
 using DRAVEVIO.Robotics.Controllers.RapidDomain;
 using System.Text;
 using System.Windows.Forms;
