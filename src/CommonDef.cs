@@ -575,11 +575,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       this.List.Add(flprd);
     }
 
-    public PmFlowProductCollection Item(int i)
+    public PmFlowProduct Item(int i)
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmFlowProduct Collection is empty");
-      return (PmFlowProductCollection)this.List[i];
+      return (PmFlowProduct)this.List[i];
     }
   }
 
