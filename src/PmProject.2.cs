@@ -57,9 +57,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         PMRC_COMMAND_GET_RECOVER_DATA_1 = PMRC_COMMAND_BASE + 22,
         PMRC_COMMAND_RESTART_ERROR_1 = PMRC_COMMAND_BASE + 23,
         PMRC_COMMAND_CHECK_REDO_LAST_PICK_1 = PMRC_COMMAND_BASE + 24,
+        PMRC_COMMAND_GET_CONTEXT_STATISTICS_1 = PMRC_COMMAND_BASE + 25,
         /// <summary>
         /// Events again sit 100 codes above the command base (0x40C9 - 0x4065 = 0x64); the command
-        /// block ends at 0x407D, so there is room for more commands without overlap.
+        /// block ends at 0x407E, so there is room for more commands without overlap.
         /// </summary>
         PMRC_EVENT_BASE = 0x40C9,
         PMRC_EVENT_PROJECT_STATE_1 = PMRC_EVENT_BASE + 1,

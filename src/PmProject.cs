@@ -2476,6 +2476,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         // Tuning values are sent with the currently loaded project name. CreateProject must have
         // set _projectName first.
         _pmDownlink.SetWorkAreaTune(index, new_tune, _projectName, id, par);
+        StartTimeOutTimer(_timeOutTimerTuneDataReq);
       }
       catch(Exception exc)
       {
@@ -2499,6 +2500,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       try
       {
         _pmDownlink.SetProductTune(index, new_tune, _projectName, id, apply_to_lower_layers, par);
+        StartTimeOutTimer(_timeOutTimerTuneDataReq);
       }
       catch(Exception exc)
       {
@@ -2523,6 +2525,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       {
         // The reset reply arrives as ResetTuneData through the uplink.
         _pmDownlink.ResetTuneValues(_projectName);
+        StartTimeOutTimer(_timeOutTimerTuneDataReq);
       }
       catch (Exception exc)
       {
@@ -3274,7 +3277,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                       rotation.ToEulerAngles(out rx, out ry, out rz);
 
                       PmTuneValue angle = new PmTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(rx, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(ry, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(rz, System.Globalization.NumberFormatInfo.InvariantInfo));
-                      wat.TuningCollection.Add(pm_rot);
+                      wat.TuningCollection.Add(angle);
                      }
                    }
                 }
