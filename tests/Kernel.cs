@@ -16,26 +16,39 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
     private DeviceDriverStream _downlink = new DeviceDriverStream("/pipe/downlink2", DeviceAccess.Read);
     private DeviceDriverStream _uplink = new DeviceDriverStream("/pipe/uplink2", DeviceAccess.Write);
 
+    private System.Collections.Concurrent.BlockingCollection<byte[]> _commands = new System.Collections.Concurrent.BlockingCollection<byte[]>();
+
     public DOWNLINK_HEADER LastHeader;
 
-    /// <summary>The next command on the downlink, or null when none comes in time.</summary>
-    public PMStructBase TryReceive(int timeout)
+    public Kernel()
     {
-      byte[] buffer = new byte[20000];
-      int count = -1;
       Thread reader = new Thread(() =>
       {
-        try { count = _downlink.Read(buffer, 0, buffer.Length); }
+        byte[] buffer = new byte[20000];
+        try
+        {
+          while (true)
+          {
+            int count = _downlink.Read(buffer, 0, buffer.Length);
+            byte[] message = new byte[count];
+            Array.Copy(buffer, message, count);
+            _commands.Add(message);
+          }
+        }
         catch (Exception) { }
       });
       reader.IsBackground = true;
       reader.Start();
-      if (!reader.Join(timeout) || count < 0)
+    }
+
+    /// <summary>The next command on the downlink, or null when none comes in time.</summary>
+    public PMStructBase TryReceive(int timeout)
+    {
+      byte[] message;
+      if (!_commands.TryTake(out message, timeout))
       {
         return null;
       }
-      byte[] message = new byte[count];
-      Array.Copy(buffer, message, count);
       byte[] head = new byte[16];
       Array.Copy(message, head, 16);
       LastHeader = new DOWNLINK_HEADER(head);

@@ -10,7 +10,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
   public class ConnectTests
   {
     [Fact]
-    public void ConnectSendsProjectStateRequestToProcessId()
+    public void ConnectSendsProjectStateRequestToProcessIdAndShutdownEndsTheLinks()
     {
       Kernel.UseController();
       using (Kernel kernel = new Kernel())
@@ -23,12 +23,42 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
         project.StopUplink();
         project.StopDownlink();
         project.Dispose();
+        Exception error = Assert.Throws<Exception>(() => project.RequestProjectState());
+        Assert.Contains("PmDownlink.SendMessage failed", error.Message);
       }
     }
   }
 
   public class ProjectTests : KernelTest
   {
+    [Fact]
+    public void RcProjectsListsFoldersWithSetupFile()
+    {
+      var projects = Project.AvailableProjects.RcProjects().OrderBy(p => p.Name).ToList();
+
+      Assert.Equal(new[] { "Demo", "Manual" }, projects.Select(p => p.Name));
+      Assert.Equal("Boxes onto a pallet", projects[0].Description);
+    }
+
+    [Fact]
+    public void ProjectFactsAndVersionBound()
+    {
+      PmInfo info = Project.ProjectInfo("Demo");
+      Assert.Equal("Demo", info.ProjectName);
+      Assert.Equal("5.0.81", info.Version);
+      Assert.Equal("Line1", info.Line);
+      Assert.Equal("tester", info.User);
+
+      Assert.True(Project.CheckVersion("Demo"));
+      Assert.Equal("5.0.81", Project.MinVersion);
+      Assert.True(Project.CheckDate());
+      Assert.False(Project.CheckVersion("Manual"));
+      Assert.Equal("5.0.80", Project.CurrentVersion);
+
+      Exception error = Assert.Throws<Exception>(() => Project.CheckVersion("Missing"));
+      Assert.Contains("PmProject.CheckVersion failed", error.Message);
+    }
+
     [Fact]
     public void OpenProjectLoadsSetupAndTuneAndStops()
     {

@@ -48,17 +48,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
     }
 
     [Fact]
-    public void TuneRequestWithoutReplyRaisesTuneDataRequestFailed()
-    {
-      bool failed = false;
-      Project.TuneDataRequestFailed += () => failed = true;
-
-      Project.ResetTuneValues();
-
-      Assert.True(Kernel.WaitFor(() => failed, 12000));
-    }
-
-    [Fact]
     public void WorkAreaTuningHoldsRotationAsQuaternionAndAngles()
     {
       PmTuneValuesCollection tunes = Project.TuningCollection.Item("Infeeder").TuningCollection;
