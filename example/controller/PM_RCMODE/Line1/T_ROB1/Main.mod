@@ -1,0 +1,4 @@
+MODULE Main
+  PROC main()
+  ENDPROC
+ENDMODULE
