@@ -10,7 +10,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
   using System.Diagnostics.CodeAnalysis;
 
 
-
   #region -------------- PM XML SETUP FILE DEFINITION ------------
 
   public sealed class PmXmlDef

@@ -2,7 +2,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 {
   using System;
 
-
   /// <summary>
   /// A named controller and the IO signals configured for it. The signal collection starts empty
   /// and is filled through SignalCollection.

@@ -173,6 +173,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Project.StopDownlink();
       Project.Dispose();
       Kernel.Dispose();
+      // The uplink's worker closes its streams on its own thread, after Stop.
+      System.Threading.Thread.Sleep(100);
     }
   }
 }
