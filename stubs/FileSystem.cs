@@ -81,11 +81,15 @@ namespace DRAVEVIO.Robotics.Controllers.FileSystemDomain
       return entries.ToArray();
     }
 
+    /// <summary>Removes the local folder; a file still being fetched into it keeps it.</summary>
     public void Dispose()
     {
-      if (Directory.Exists(_localDirectory))
+      try
       {
         Directory.Delete(_localDirectory, true);
+      }
+      catch (IOException)
+      {
       }
     }
   }

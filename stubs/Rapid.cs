@@ -94,8 +94,13 @@ namespace DRAVEVIO.Robotics.Controllers.RapidDomain
       return new RapidData(new Num(value));
     }
 
+    /// <summary>Raises ExecutionStatusChanged when the status changes.</summary>
     private void ChangeStatus(ExecutionStatus status)
     {
+      if (status == ExecutionStatus)
+      {
+        return;
+      }
       ExecutionStatus = status;
       ExecutionStatusChangedEventHandler handler = ExecutionStatusChanged;
       if (handler != null)

@@ -18,10 +18,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
 
     private PmProject.FlowStateEventArgs ReplyContextState(short index, PMRC_CONTEXT_STATE state, PMRC_JOB_STATE jobState)
     {
-      int count = _flowStates.Count;
+      int count;
+      lock (_flowStates) count = _flowStates.Count;
       Kernel.ReplyContextState(index, state, jobState, 42);
-      Assert.True(Kernel.WaitFor(() => _flowStates.Count > count));
-      return _flowStates[count];
+      Assert.True(Kernel.WaitFor(() => { lock (_flowStates) return _flowStates.Count > count; }));
+      lock (_flowStates) return _flowStates[count];
     }
 
     [Fact]

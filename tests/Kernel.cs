@@ -162,17 +162,30 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Kernel.Receive<PMRC_COMMAND_GET_PROJECT_STATE_PARAM_1>();
     }
 
+    /// <summary>Waits until the last state that StateChanged told of is the given one.</summary>
     protected bool Reaches(StateID state)
     {
-      return Kernel.WaitFor(() => Project.CurrentState == state);
+      return Kernel.WaitFor(() => { lock (States) return States.Count > 0 && States[States.Count - 1] == state; });
+    }
+
+    protected StateErrorArgs FirstError()
+    {
+      Assert.True(Kernel.WaitFor(() => { lock (Errors) return Errors.Count > 0; }));
+      lock (Errors) return Errors[0];
     }
 
     public virtual void Dispose()
     {
-      Project.StopUplink();
-      Project.StopDownlink();
-      Project.Dispose();
-      Kernel.Dispose();
+      try
+      {
+        Project.StopUplink();
+        Project.StopDownlink();
+        Project.Dispose();
+      }
+      finally
+      {
+        Kernel.Dispose();
+      }
       // The uplink's worker closes its streams on its own thread, after Stop.
       System.Threading.Thread.Sleep(100);
     }

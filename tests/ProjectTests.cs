@@ -19,6 +19,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
         kernel.Receive<PMRC_COMMAND_GET_PROJECT_STATE_PARAM_1>();
         Assert.Equal(3, kernel.LastHeader.user_def);
         kernel.ReplyProjectState(PMRC_PROJECT_STATE.PMRC_PROJECT_STOPPED, "");
+        // The uplink takes the reply before it is stopped.
+        System.Threading.Thread.Sleep(200);
 
         project.StopUplink();
         project.StopDownlink();

@@ -28,9 +28,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Project.OpenProject("Demo");
       Project.StartProject();
 
-      Assert.True(Kernel.WaitFor(() => Errors.Count > 0));
-      Assert.Equal("Failed to start the project", Errors[0].Error);
-      Assert.Equal("The controller is not in motors on", Errors[0].Message);
+      StateErrorArgs error = FirstError();
+      Assert.Equal("Failed to start the project", error.Error);
+      Assert.Equal("The controller is not in motors on", error.Message);
       Assert.Equal(StateID.Stopped, Project.CurrentState);
       Assert.Null(Kernel.TryReceive(300));
     }
@@ -95,8 +95,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
 
       Project.RestartRapid();
 
-      Assert.True(Kernel.WaitFor(() => Errors.Count > 0));
-      Assert.StartsWith("Failed to start RAPID", Errors[0].Message);
+      Assert.StartsWith("Failed to start RAPID", FirstError().Message);
       Assert.Equal(StateID.RapidStopped, Project.CurrentState);
     }
 
@@ -116,7 +115,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Project.OpenProject("Manual");
       Kernel.ReplyProjectState(PMRC_PROJECT_STATE.PMRC_PROJECT_RUNNING, "Demo");
 
-      Assert.True(Reaches(StateID.Running));
+      // Running is entered before and again after the project is loaded.
+      Assert.True(Kernel.WaitFor(() => { lock (States) return States.FindAll(state => state == StateID.Running).Count == 2; }));
+      Assert.Equal(StateID.Running, Project.CurrentState);
       Assert.Equal("Demo", Project.ProjectName);
     }
 
