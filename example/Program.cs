@@ -1,6 +1,7 @@
 namespace DRAVEVIO.Robotics.Processes.PickMaster.Example
 {
   using System;
+  using System.Collections.Generic;
   using System.Threading;
   using DRAVEVIO.Robotics.Controllers;
   using DRAVEVIO.Robotics.Tps.Resources;
@@ -24,12 +25,13 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Example
         try
         {
           Console.WriteLine("Stored projects:");
-          foreach (ProjectInfo info in project.AvailableProjects.RcProjects())
+          List<ProjectInfo> projects = project.AvailableProjects.RcProjects();
+          foreach (ProjectInfo info in projects)
           {
             Console.WriteLine("  " + info.Name + " - " + info.Description);
           }
 
-          string name = project.AvailableProjects.RcProjects()[0].Name;
+          string name = projects[0].Name;
           Console.WriteLine("Version of " + name + " accepted: " + project.CheckVersion(name) + " (" + project.CurrentVersion + ")");
           project.OpenProject(name);
 
