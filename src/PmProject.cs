@@ -1860,8 +1860,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       try 
       {
-        // The event args always carry the fixed text "name", not the flow's name.
-        PmProject.ErrorRecEventArgs exc = new PmProject.ErrorRecEventArgs("name");
+        // The event args carry the name of the restarted flow, none when no flow has the index.
+        PmProject.ErrorRecEventArgs exc = new PmProject.ErrorRecEventArgs(null);
         // Only a recovery that reports OK restarts the flow and raises ErrorRecState. Other
         // statuses are ignored here.
         if (e.Status == PMRC_STATUS.PMRC_STATUS_OK)
@@ -1870,6 +1870,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           {
             if (flow.Index == e.Index)
             {
+              exc = new PmProject.ErrorRecEventArgs(flow.Name);
               // The private overload is used, so the restart requires motors on and arms the
               // flow-start timeout.
               RequestFlowStart(flow.Index);

@@ -153,9 +153,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 					Machine.Project.CreateProject(e.Name);
 					Machine.Project.GetTuneData(e.Name);
 					Machine.ChangeState(StateID.Running);
-					// The bound Count-1 skips the last flow in the collection, so it gets no
-					// running request and no stop option.
-					for (int i=0; i<e.ProjectObj.FlowCollection.Count-1; i++)
+					for (int i=0; i<e.ProjectObj.FlowCollection.Count; i++)
 					{
 						e.ProjectObj.RequestFlowState(e.ProjectObj.FlowCollection.Item(i).Name, StateID.Running);
 						e.ProjectObj.FlowCollection.Item(i).StopOption = PmFlow.StopOptions.STOP_END_OF_CYCLE;//Stop after cycle

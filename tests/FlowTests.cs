@@ -167,7 +167,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
     public void RestartErrorRestartsFlowOnlyWhenKernelAnswersOk()
     {
       int restarts = 0;
-      Project.ErrorRecState += (sender, e) => restarts++;
+      string restarted = null;
+      Project.ErrorRecState += (sender, e) => { restarted = e.Name; restarts++; };
 
       Project.RequestFlowRestartError("Flow1", 2, PMRC_RESTART_ACTION.PMRC_RESTART_LAYER);
       PMRC_COMMAND_RESTART_ERROR_PARAM_1 restart = Kernel.Receive<PMRC_COMMAND_RESTART_ERROR_PARAM_1>();
@@ -186,6 +187,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Kernel.Reply(response);
       Assert.Equal(1, Kernel.Receive<PMRC_COMMAND_START_CONTEXT_PARAM_1>().context_index);
       Assert.True(Kernel.WaitFor(() => restarts == 1));
+      Assert.Equal("Flow1", restarted);
     }
 
     [Fact]

@@ -119,6 +119,12 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Assert.True(Kernel.WaitFor(() => { lock (States) return States.FindAll(state => state == StateID.Running).Count == 2; }));
       Assert.Equal(StateID.Running, Project.CurrentState);
       Assert.Equal("Demo", Project.ProjectName);
+
+      // Every flow of the joined project is asked for its state and stops after its cycle.
+      Assert.Equal(1, Kernel.Receive<PMRC_COMMAND_GET_CONTEXT_STATE_PARAM_1>().context_index);
+      Project.RequestFlowStop("Flow1");
+      PMRC_COMMAND_STOP_CONTEXT_PARAM_1 stop = Kernel.Receive<PMRC_COMMAND_STOP_CONTEXT_PARAM_1>();
+      Assert.Equal(PMRC_CONTEXT_STOP_TYPE.PMRC_STOP_CONTEXT_AFTER_CURRENT_CYCLE, stop.stop_type);
     }
 
     [Fact]
