@@ -13,8 +13,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
   /// </summary>
   public sealed class Kernel : IDisposable
   {
-    private DeviceDriverStream _downlink = new DeviceDriverStream("/pipe/downlink2", DeviceAccess.Read);
-    private DeviceDriverStream _uplink = new DeviceDriverStream("/pipe/uplink2", DeviceAccess.Write);
+    private DeviceDriverStream _downlink = new DeviceDriverStream(PmOpDef.DownlinkDevice, DeviceAccess.Read);
+    private DeviceDriverStream _uplink = new DeviceDriverStream(PmOpDef.UplinkDevice, DeviceAccess.Write);
 
     private System.Collections.Concurrent.BlockingCollection<byte[]> _commands = new System.Collections.Concurrent.BlockingCollection<byte[]>();
 
