@@ -97,7 +97,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                     return;
 
                 string str = string.Empty;
-                _bytActivatorState = 0;
+                SByte bytPattern = 0;
                 Int32 i, ii, iii;
                 Boolean[] Groupvalues;
                 byte uiNewState = NewState;
@@ -105,19 +105,22 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                 switch ( uiNewState )
                 {
                     case 0:
-                        _bytActivatorState = _bytActivate;
+                        bytPattern = _bytActivate;
                         break;
                     case 1:
-                        _bytActivatorState = _bytDeactivate;
+                        bytPattern = _bytDeactivate;
                         break;
                     case 2:
-                        _bytActivatorState = _bytIdle;
+                        bytPattern = _bytIdle;
                         break;
                 }
+                // State holds the state index, as the Boolean[] overload leaves it.
+                if (uiNewState <= 2)
+                    _bytActivatorState = (SByte)uiNewState;
 
                 // Converts the chosen pattern into bits starting from the lowest, then shifts them
                 // to the group start. For example, pattern 2 at start index 4 gives 2^5 = 32.
-                str = Convert.ToString(_bytActivatorState, 2);
+                str = Convert.ToString(bytPattern, 2);
                 Groupvalues = new Boolean[str.Length];
                 i = str.Length - 1;
                 ii = 0;

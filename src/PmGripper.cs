@@ -172,7 +172,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
             catch (Exception ex)
             {
                 throw new Exception("PickMaster\n" +
-                                    "PmGripper.WriteToController failed\n");
+                                    "PmGripper.WriteToController failed\n" +
+                                    ex.Message);
             }
         }
 

@@ -3709,6 +3709,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         _stateMachine.Dispose();
         _stateMachine = null;
       }
+      // The request timeouts are released, so an armed one no longer fires after disposal.
+      foreach (System.Threading.Timer timer in _htTimers.Keys)
+      {
+        timer.Dispose();
+      }
       if (_rapidData != null)
       {
         _rapidData.Dispose();

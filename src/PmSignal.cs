@@ -110,9 +110,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                _strType    = "GO";
                _groupDigital   = (GroupSignal) signal; 
                // This rounds GroupMaxValue up to a full bit mask. Example: GroupMaxValue 100 gives
-               // log2 ≈ 6.64, so 2^7.64 − 1 ≈ 198 after truncation. An exact power such as 64
-               // gives 2^7 − 1 = 127.
-               _iMaxValue  = (int) Math.Pow(2,Math.Log10(_groupDigital.GroupMaxValue)/Math.Log10(2)+1)-1;
+               // log2 ≈ 6.64, truncated to 6, so 2^7 − 1 = 127; 255 gives 255. An exact power such
+               // as 64 gives 2^7 − 1 = 127.
+               _iMaxValue  = (int) Math.Pow(2,Math.Floor(Math.Log10(_groupDigital.GroupMaxValue)/Math.Log10(2))+1)-1;
                break;
            }
         }

@@ -493,7 +493,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
                 // and is decoded separately.
                 byte[] buffer = new byte[10000];
                 count = _uplinkStream.Read(buffer, 0, 10000);
-                // If count is under 3, the index checks below throw. The outer catch swallows that
+                // If count is under 3, the index checks below throw. The outer catch reports that
                 // and the read is dropped.
                 return_vector = new byte[count];
                 Array.Copy(buffer, 0, return_vector, 0, count);
@@ -513,154 +513,169 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
                 PMStructBase[] structs = CommObject.GetUplinkMessages(return_vector);
                 foreach (PMStructBase pmStruct in structs)
                 {
-                    if (pmStruct is PMRC_EVENT_CONTEXT_STATE_PARAM_1)
+                    // Each message is handled on its own, so one that fails does not cost the
+                    // rest of the read.
+                    try
                     {
-                        PMRC_EVENT_CONTEXT_STATE_PARAM_1 evnt;
-                        PMRC_CONTEXT_STATE state;
-                        PMRC_JOB_STATE jobState;
-                        long masterBatchId;
-
-                        evnt = pmStruct as PMRC_EVENT_CONTEXT_STATE_PARAM_1;
-                        state = evnt.context_state;
-                        jobState = evnt.job_state;
-                        masterBatchId = evnt.master_batch_id;
-                        // A handler that unsubscribes from another thread between this check and
-                        // the call can cause a null invocation. The outer catch would swallow it.
-                        if (FlowStateChanged != null)
+                        if (pmStruct is PMRC_EVENT_CONTEXT_STATE_PARAM_1)
                         {
-                            FlowEventArgs args = new FlowEventArgs(evnt.context_index, state, jobState, masterBatchId, evnt.user_data);
-                            FlowStateChanged(this, args);
-                        }
-                    }
-                    else if (pmStruct is PMRC_EVENT_PROJECT_STATE_PARAM_1)
-                    {
-                        PMRC_EVENT_PROJECT_STATE_PARAM_1 evnt;
-                        PMRC_PROJECT_STATE state;
+                            PMRC_EVENT_CONTEXT_STATE_PARAM_1 evnt;
+                            PMRC_CONTEXT_STATE state;
+                            PMRC_JOB_STATE jobState;
+                            long masterBatchId;
 
-                        evnt = pmStruct as PMRC_EVENT_PROJECT_STATE_PARAM_1;
-                        state = evnt.proj_state;
-
-                        if (ProjectState != null)
-                        {
-                            // The project name comes from the struct's @string field. The
-                            // PmProject held by this uplink is attached for handlers.
-                            ProjectState(this, new ProjectStateEventArgs(evnt.project_name.@string, state, _pmProject));
-                        }
-                    }
-                    else if (pmStruct is PMRC_EVENT_ACK_DATA_PARAM_1)
-                    {
-                        PMRC_EVENT_ACK_DATA_PARAM_1 evnt;
-                        evnt = pmStruct as PMRC_EVENT_ACK_DATA_PARAM_1;
-
-                        if ((evnt != null) && (AckData != null))
-                        {
-                            AckData(new AckDataEventArgs(evnt));
-                        }
-                    }
-                    else if (pmStruct is PMRC_EVENT_TGTQUEUE_STATE_PARAM_1)
-                    {
-                        PMRC_EVENT_TGTQUEUE_STATE_PARAM_1 evnt;
-                        evnt = pmStruct as PMRC_EVENT_TGTQUEUE_STATE_PARAM_1;
-
-                        if ((evnt != null) && (WorkareaState != null))
-                        {
-                            WorkareaState(new WorkareaStateEventArgs(evnt));
-                        }
-                    }
-                    else if (pmStruct is PMRC_EVENT_RECOVER_DATA_PARAM_1)
-                    {
-                        PMRC_EVENT_RECOVER_DATA_PARAM_1 evnt;
-                        evnt = pmStruct as PMRC_EVENT_RECOVER_DATA_PARAM_1;
-
-                        if ((evnt != null) && (ErrorRecoveryData != null))
-                        {
-                            ErrorRecDataArgs args = new ErrorRecDataArgs(evnt.context_index, evnt.master, evnt.slaves, evnt.products_in_tool, evnt.current_slave_index);
-                            ErrorRecoveryData(this, args);
-                        }
-                    }
-                    else if (pmStruct is PMRC_EVENT_CHECK_REDO_LAST_PICK_PARAM_1)
-                    {
-                        PMRC_EVENT_CHECK_REDO_LAST_PICK_PARAM_1 evnt;
-                        bool boolEnabled;
-
-                        evnt = pmStruct as PMRC_EVENT_CHECK_REDO_LAST_PICK_PARAM_1;
-                        boolEnabled = false;
-
-                        if (evnt != null)
-                        {
-                            // Any positive allowed value counts as enabled, and zero or a negative
-                            // value as disabled.
-                            if (evnt.allowed > 0)
+                            evnt = pmStruct as PMRC_EVENT_CONTEXT_STATE_PARAM_1;
+                            state = evnt.context_state;
+                            jobState = evnt.job_state;
+                            masterBatchId = evnt.master_batch_id;
+                            // A handler that unsubscribes from another thread between this check and
+                            // the call can cause a null invocation. The catch below would report it.
+                            if (FlowStateChanged != null)
                             {
-                                boolEnabled = true;
-                            }
-
-                            RedoLastPickDataArgs args = new RedoLastPickDataArgs(evnt.context_index, evnt.queue_index1, evnt.queue_index2, boolEnabled);
-                            if ((args != null) && (RedoLastPickData != null))
-                            {
-                                RedoLastPickData(this, args);
+                                FlowEventArgs args = new FlowEventArgs(evnt.context_index, state, jobState, masterBatchId, evnt.user_data);
+                                FlowStateChanged(this, args);
                             }
                         }
-                    }
-                    else if (pmStruct is PMRC_EVENT_RESTART_RESP_PARAM_1)
-                    {
-                        PMRC_EVENT_RESTART_RESP_PARAM_1 evnt;
-                        PMRC_RESTART_ACTION action;
-
-                        evnt = pmStruct as PMRC_EVENT_RESTART_RESP_PARAM_1;
-                        if (evnt != null)
+                        else if (pmStruct is PMRC_EVENT_PROJECT_STATE_PARAM_1)
                         {
-                            action = evnt.restart_action;
+                            PMRC_EVENT_PROJECT_STATE_PARAM_1 evnt;
+                            PMRC_PROJECT_STATE state;
 
-                            if (ErrorRecoveryState != null)
+                            evnt = pmStruct as PMRC_EVENT_PROJECT_STATE_PARAM_1;
+                            state = evnt.proj_state;
+
+                            if (ProjectState != null)
                             {
-                                ErrorRecArgs args = new ErrorRecArgs(evnt.context_index, evnt.restart_action, evnt.status);
-                                ErrorRecoveryState(this, args);
+                                // The project name comes from the struct's @string field. The
+                                // PmProject held by this uplink is attached for handlers.
+                                ProjectState(this, new ProjectStateEventArgs(evnt.project_name.@string, state, _pmProject));
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_ACK_DATA_PARAM_1)
+                        {
+                            PMRC_EVENT_ACK_DATA_PARAM_1 evnt;
+                            evnt = pmStruct as PMRC_EVENT_ACK_DATA_PARAM_1;
+
+                            if ((evnt != null) && (AckData != null))
+                            {
+                                AckData(new AckDataEventArgs(evnt));
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_TGTQUEUE_STATE_PARAM_1)
+                        {
+                            PMRC_EVENT_TGTQUEUE_STATE_PARAM_1 evnt;
+                            evnt = pmStruct as PMRC_EVENT_TGTQUEUE_STATE_PARAM_1;
+
+                            if ((evnt != null) && (WorkareaState != null))
+                            {
+                                WorkareaState(new WorkareaStateEventArgs(evnt));
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_RECOVER_DATA_PARAM_1)
+                        {
+                            PMRC_EVENT_RECOVER_DATA_PARAM_1 evnt;
+                            evnt = pmStruct as PMRC_EVENT_RECOVER_DATA_PARAM_1;
+
+                            if ((evnt != null) && (ErrorRecoveryData != null))
+                            {
+                                ErrorRecDataArgs args = new ErrorRecDataArgs(evnt.context_index, evnt.master, evnt.slaves, evnt.products_in_tool, evnt.current_slave_index);
+                                ErrorRecoveryData(this, args);
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_CHECK_REDO_LAST_PICK_PARAM_1)
+                        {
+                            PMRC_EVENT_CHECK_REDO_LAST_PICK_PARAM_1 evnt;
+                            bool boolEnabled;
+
+                            evnt = pmStruct as PMRC_EVENT_CHECK_REDO_LAST_PICK_PARAM_1;
+                            boolEnabled = false;
+
+                            if (evnt != null)
+                            {
+                                // Any positive allowed value counts as enabled, and zero or a negative
+                                // value as disabled.
+                                if (evnt.allowed > 0)
+                                {
+                                    boolEnabled = true;
+                                }
+
+                                RedoLastPickDataArgs args = new RedoLastPickDataArgs(evnt.context_index, evnt.queue_index1, evnt.queue_index2, boolEnabled);
+                                if ((args != null) && (RedoLastPickData != null))
+                                {
+                                    RedoLastPickData(this, args);
+                                }
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_RESTART_RESP_PARAM_1)
+                        {
+                            PMRC_EVENT_RESTART_RESP_PARAM_1 evnt;
+                            PMRC_RESTART_ACTION action;
+
+                            evnt = pmStruct as PMRC_EVENT_RESTART_RESP_PARAM_1;
+                            if (evnt != null)
+                            {
+                                action = evnt.restart_action;
+
+                                if (ErrorRecoveryState != null)
+                                {
+                                    ErrorRecArgs args = new ErrorRecArgs(evnt.context_index, evnt.restart_action, evnt.status);
+                                    ErrorRecoveryState(this, args);
+                                }
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_SET_WORK_AREA_TUNE_VALUE_PARAM_1)
+                        {
+                            PMRC_EVENT_SET_WORK_AREA_TUNE_VALUE_PARAM_1 evnt;
+
+                            evnt = pmStruct as PMRC_EVENT_SET_WORK_AREA_TUNE_VALUE_PARAM_1;
+
+                            // Unlike the branches above, this one does not null-check the cast. The
+                            // type test just above already guarantees the type.
+                            if (WATuneData != null)
+                            {
+                                WATuneEventArgs args = new WATuneEventArgs(evnt.status, evnt.tune_value);
+                                WATuneData(this, args);
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_SET_PRODUCT_TUNE_VALUE_PARAM_1)
+                        {
+                            PMRC_EVENT_SET_PRODUCT_TUNE_VALUE_PARAM_1 evnt;
+
+                            evnt = pmStruct as PMRC_EVENT_SET_PRODUCT_TUNE_VALUE_PARAM_1;
+
+                            if (ProductTuned != null)
+                            {
+                                ProductTuneEventArgs args = new ProductTuneEventArgs(evnt.status, evnt.tune_value);
+                                ProductTuned(this, args);
+                            }
+                        }
+                        else if (pmStruct is PMRC_EVENT_RESET_ALL_TUNE_VALUES_PARAM_1)
+                        {
+                            PMRC_EVENT_RESET_ALL_TUNE_VALUES_PARAM_1 evnt;
+
+                            evnt = pmStruct as PMRC_EVENT_RESET_ALL_TUNE_VALUES_PARAM_1;
+
+                            if (ResetTuneData != null)
+                            {
+                                ResetTuneEventArgs args = new ResetTuneEventArgs(evnt.status);
+                                ResetTuneData(this, args);
                             }
                         }
                     }
-                    else if (pmStruct is PMRC_EVENT_SET_WORK_AREA_TUNE_VALUE_PARAM_1)
+                    catch (System.Exception ex)
                     {
-                        PMRC_EVENT_SET_WORK_AREA_TUNE_VALUE_PARAM_1 evnt;
-
-                        evnt = pmStruct as PMRC_EVENT_SET_WORK_AREA_TUNE_VALUE_PARAM_1;
-
-                        // Unlike the branches above, this one does not null-check the cast. The
-                        // type test just above already guarantees the type.
-                        if (WATuneData != null)
-                        {
-                            WATuneEventArgs args = new WATuneEventArgs(evnt.status, evnt.tune_value);
-                            WATuneData(this, args);
-                        }
-                    }
-                    else if (pmStruct is PMRC_EVENT_SET_PRODUCT_TUNE_VALUE_PARAM_1)
-                    {
-                        PMRC_EVENT_SET_PRODUCT_TUNE_VALUE_PARAM_1 evnt;
-
-                        evnt = pmStruct as PMRC_EVENT_SET_PRODUCT_TUNE_VALUE_PARAM_1;
-
-                        if (ProductTuned != null)
-                        {
-                            ProductTuneEventArgs args = new ProductTuneEventArgs(evnt.status, evnt.tune_value);
-                            ProductTuned(this, args);
-                        }
-                    }
-                    else if (pmStruct is PMRC_EVENT_RESET_ALL_TUNE_VALUES_PARAM_1)
-                    {
-                        PMRC_EVENT_RESET_ALL_TUNE_VALUES_PARAM_1 evnt;
-
-                        evnt = pmStruct as PMRC_EVENT_RESET_ALL_TUNE_VALUES_PARAM_1;
-
-                        if (ResetTuneData != null)
-                        {
-                            ResetTuneEventArgs args = new ResetTuneEventArgs(evnt.status);
-                            ResetTuneData(this, args);
-                        }
+                        DRAVEVIO.Robotics.Diagnostics.Trace.WriteLine("PmUplink: " + pmStruct + " failed: " + ex.Message);
                     }
                 } 		
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                DRAVEVIO.Robotics.Diagnostics.Trace.WriteLine("PmUplink.ReadMessage failed: " + ex.Message);
+                // A read that fails leaves nothing to retry: the worker ends instead of spinning.
+                if (return_vector == null)
+                {
+                    _bContinue = false;
+                }
             }
         }
 		#pragma warning restore 612

@@ -53,12 +53,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         result = Machine.Project.Controller.Rapid.Start();
         if (result != StartResult.Ok)
         {
-          // On failure the machine falls back to RapidStopped, so another restart or a stop can be
-          // requested. ChangeState reports the exception as an Execute error.
-          Machine.ChangeState(StateID.RapidStopped);
-          throw new Exception(string.Format("{0} ({1})",
-            Machine.ResMan.GetString("OPTPM_PROJ_FTOSTARTRAPID"),
-            result));
+          // On failure the catch below falls back to RapidStopped, so another restart or a stop can
+          // be requested. ChangeState reports the exception as an Execute error.
+          throw new Exception(string.Format("({0})", result));
         }
       }
       catch (Exception e)

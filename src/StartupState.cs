@@ -158,6 +158,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
             {
               // A failed load ends the whole start, and robots later in the collection are not
               // loaded.
+              task.Dispose();
               Machine.ChangeState(StateID.Stopped);
               throw new Exception(string.Format("{0} '{1}'\n{2}",
         Machine.ResMan.GetString("OPTPM_PROJ_FTOLOADRAPID"),
@@ -184,10 +185,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           }
           else
           {
-            Machine.ChangeState(StateID.Stopped);
-            throw new Exception(string.Format("{0} ({1})",
-              Machine.ResMan.GetString("OPTPM_PROJ_FTOSTARTRAPID"),
-              result));
+            // The catch below goes to Stopped and adds the failure text.
+            throw new Exception(string.Format("({0})", result));
           }
         }
         catch (Exception e)

@@ -175,10 +175,13 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (_workerThread != null)
       {
-        // The worker leaves its loop after finishing the current batch. Dispose returns without
-        // waiting for it.
-        _threadRun = false;
-        _messageEvent.Set();
+        // The worker leaves its loop after finishing the current batch and releases the wait
+        // handle as it leaves. Dispose does not wait for that.
+        lock (_messageQueue)
+        {
+          _threadRun = false;
+          _messageEvent.Set();
+        }
         _workerThread = null;
       }
     }
@@ -216,6 +219,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
             HandleMessage(msg);
           }
         }
+      }
+      // Taken under the lock, so Dispose has signalled before the handle is closed.
+      lock (_messageQueue)
+      {
+        _messageEvent.Close();
       }
     }
 

@@ -95,8 +95,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 					Machine.Project.CreateProject(e.Name);
 					Machine.Project.GetTuneData(e.Name);
 					// When PMRC reports the project running but RAPID is stopped, the machine goes
-					// to RapidStopped and not Running. Any failure is swallowed and the state
-					// stays Empty.
+					// to RapidStopped and not Running. A failure leaves the state Empty and is
+					// reported through StateError.
 					if(Machine.Project.Controller.Rapid.ExecutionStatus == ExecutionStatus.Stopped)
 					{
 						Machine.ChangeState(StateID.RapidStopped);
@@ -108,6 +108,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 				}
 				catch(Exception)
 				{
+					throw;
 				}
 			}
 		}
@@ -147,9 +148,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 		public override void OnPMRCProjectStateChanged(PmUplink.ProjectStateEventArgs e) {
 			if (e.State == PMRC_PROJECT_STATE.PMRC_PROJECT_RUNNING) {
 				try {
-					// The state changes to Running both before and after the project is reloaded.
-					// The first change happens even if the reload then throws.
-					Machine.ChangeState(StateID.Running);
+					// The state changes to Running once the project is reloaded. A failing reload
+					// does not enter Running and is reported through StateError.
 					Machine.Project.CreateProject(e.Name);
 					Machine.Project.GetTuneData(e.Name);
 					Machine.ChangeState(StateID.Running);
@@ -161,6 +161,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 				}
 				catch(Exception)
 				{
+					throw;
 				}
 			}
 		}

@@ -58,10 +58,15 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Project.OpenProject("Demo");
       PmProject.FlowStateEventArgs state = null;
       Project.FlowStateChanged += (sender, e) => state = e;
+      Project.Uplink.AckData += e => { throw new InvalidOperationException(); };
 
       Kernel.WriteRaw(new byte[] { 9 });
       Kernel.WriteRaw(CommObjectTests.With(CommObjectTests.ContextStateMessage(), 16, 0, 21));
-      Kernel.ReplyContextState(1, PMRC_CONTEXT_STATE.PMRC_CONTEXT_STOPPED, PMRC_JOB_STATE.PMRC_JOB_IDLE, 5);
+      // A handler that throws on the first message of a read costs none of the others.
+      PMRC_EVENT_CONTEXT_STATE_PARAM_1 stopped = new PMRC_EVENT_CONTEXT_STATE_PARAM_1();
+      stopped.context_index = 1;
+      stopped.context_state = PMRC_CONTEXT_STATE.PMRC_CONTEXT_STOPPED;
+      Kernel.Reply(new PMRC_EVENT_ACK_DATA_PARAM_1(), stopped);
 
       Assert.True(Kernel.WaitFor(() => state != null));
       Assert.Equal(PmFlow.FlowStates.STOPPED, state.State);

@@ -56,6 +56,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
     {
       PmSignal source = Project.ControllerCollection.Item(0).SignalCollection.Item(1);
 
+      Assert.Equal(255, source.MaxValue);
       Assert.Throws<GeneralException>(() => source.WriteToController(256));
     }
 
@@ -106,6 +107,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Assert.Equal(0u, single.Value);
       single.SetActivatorState(0);
       Assert.Equal(16u, single.Value);
+      Assert.Equal(0, single.State);
 
       Assert.Contains("PmZone.SetZoneState failed", Assert.Throws<Exception>(() => new PmZone("Empty").SetZoneState()).Message);
     }

@@ -115,9 +115,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Project.OpenProject("Manual");
       Kernel.ReplyProjectState(PMRC_PROJECT_STATE.PMRC_PROJECT_RUNNING, "Demo");
 
-      // Running is entered before and again after the project is loaded.
-      Assert.True(Kernel.WaitFor(() => { lock (States) return States.FindAll(state => state == StateID.Running).Count == 2; }));
-      Assert.Equal(StateID.Running, Project.CurrentState);
+      // Running is entered once, after the project is loaded.
+      Assert.True(Reaches(StateID.Running));
+      lock (States) Assert.Equal(new[] { StateID.Stopped, StateID.Running }, States.ToArray());
       Assert.Equal("Demo", Project.ProjectName);
 
       // Every flow of the joined project is asked for its state and stops after its cycle.
@@ -125,6 +125,20 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Project.RequestFlowStop("Flow1");
       PMRC_COMMAND_STOP_CONTEXT_PARAM_1 stop = Kernel.Receive<PMRC_COMMAND_STOP_CONTEXT_PARAM_1>();
       Assert.Equal(PMRC_CONTEXT_STOP_TYPE.PMRC_STOP_CONTEXT_AFTER_CURRENT_CYCLE, stop.stop_type);
+    }
+
+    [Fact]
+    public void KernelRunningAMissingProjectIsReportedWhileEmptyOrStopped()
+    {
+      Kernel.ReplyProjectState(PMRC_PROJECT_STATE.PMRC_PROJECT_RUNNING, "Missing");
+      Assert.Contains("Cannot read file FpSetup.xml", FirstError().Message);
+      Assert.Equal(StateID.Empty, Project.CurrentState);
+
+      Project.OpenProject("Manual");
+      Kernel.ReplyProjectState(PMRC_PROJECT_STATE.PMRC_PROJECT_RUNNING, "Missing");
+      Assert.True(Kernel.WaitFor(() => { lock (Errors) return Errors.Count == 2; }));
+      Assert.Equal(StateID.Empty, Project.CurrentState);
+      lock (States) Assert.DoesNotContain(StateID.Running, States);
     }
 
     [Fact]
