@@ -55,11 +55,13 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       action_listElements = iNewSize;
       byte[] TmpData = new byte[PMRC_ACTION_LISTFixedSize + (action_listElementLength * action_listElements)];
 
-      // Only the 102-byte header survives; element slots start zeroed and the array entries are
-      // null until assigned.
+      // Only the 102-byte header survives; element slots start zeroed and the array holds empty
+      // strings.
       Buffer.BlockCopy(m_Data, 0, TmpData, 0, PMRC_ACTION_LISTFixedSize);
       m_Data =       TmpData;
       m_action_list = new PMRC_STRING[action_listElements];
+      for (int i0 = 0; i0 < action_listElements; i0++)
+        m_action_list[i0] = new PMRC_STRING();
     }
 
     internal override void EndianSwap(bool bHostToNetwork)

@@ -117,8 +117,10 @@ public class PMRC_COMMAND_PUSH_LAYER_DATA_PARAM_1 : PMStructBase, ICloneable {
 	// Only the header survives a resize; old layer bytes and element objects are discarded.
 	Buffer.BlockCopy(m_Data, 0, newData, 0, PMRC_COMMAND_PUSH_LAYER_DATA_PARAM_1FixedSize);
 	m_Data = newData;
-	// New entries are null until assigned, and Pack or EndianSwap would fail on them.
+	// New entries are empty layers until assigned.
 	m_layer = new PMRC_LAYER[layerElements];
+	for (int i = 0; i < layerElements; i++)
+	  m_layer[i] = new PMRC_LAYER();
   }
 
   /// <summary>

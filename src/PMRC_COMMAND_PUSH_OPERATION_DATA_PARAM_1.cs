@@ -128,9 +128,10 @@ public class PMRC_COMMAND_PUSH_OPERATION_DATA_PARAM_1 : PMStructBase, ICloneable
 	// Only the 12-byte header carries over; every element slot in the new buffer starts as zeros.
 	Buffer.BlockCopy(m_Data, 0, newData, 0, PMRC_COMMAND_PUSH_OPERATION_DATA_PARAM_1FixedSize);
 	m_Data = newData;
-	// The array is replaced with one of null entries, so callers must assign each element before
-	// calling Pack or EndianSwap.
+	// The array is replaced with one of empty operations, for callers to fill in.
 	m_operation = new PMRC_OPERATION[operationElements];
+	for (int i = 0; i < operationElements; i++)
+	  m_operation[i] = new PMRC_OPERATION();
   }
 
   /// <summary>

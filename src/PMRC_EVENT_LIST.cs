@@ -113,9 +113,12 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
             Buffer.BlockCopy(m_Data, 0, TData, 0, PMRC_EVENT_LISTFixedSize + iSizeVarsPresent);
             m_Data = TData;
 
-            // The new array holds only null entries, so they must be filled before Pack or
-            // EndianSwap runs over them.
+            // The new array holds empty strings, so Pack and EndianSwap can run over it at once.
             m_event_list = new PMRC_STRING[event_listElements];
+            for (int i = 0; i < event_listElements; ++i)
+            {
+                m_event_list[i] = new PMRC_STRING();
+            }
         }
         
         /// <summary>Swaps the endianess in case it was unpacked in network order</summary>

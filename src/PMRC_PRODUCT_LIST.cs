@@ -59,11 +59,12 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       product_listElements = iNewSize;
       byte[] TmpData = new byte[PMRC_PRODUCT_LISTFixedSize + (product_listElementLength * product_listElements)];
 
-      // Element slots after the 202-byte header start zeroed and the array entries start null, so
-      // every entry must be set before the next Pack or EndianSwap.
+      // Element slots after the 202-byte header start zeroed and the array holds empty strings.
       Buffer.BlockCopy(m_Data, 0, TmpData, 0, PMRC_PRODUCT_LISTFixedSize);
       m_Data =       TmpData;
       m_product_list = new PMRC_STRING[product_listElements];
+      for (int i0 = 0; i0 < product_listElements; i0++)
+        m_product_list[i0] = new PMRC_STRING();
     }
 
     internal override void EndianSwap(bool bHostToNetwork)

@@ -1659,9 +1659,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			Buffer.BlockCopy(m_Data, 0, newData, 0, PMRC_COMMAND_PUSH_TARGET_DATA_PARAM_1FixedSize);	//copy the structure fields to the new array
 			m_Data = newData;
 
-			// The new array holds null references. Each element must be assigned before Pack or
-			// EndianSwap is called, or those loops fail on the null entry.
+			// The new array holds empty targets, for callers to fill in.
 			m_target = new PMRC_TARGET[targetElements];
+			for (int i = 0; i < targetElements; i++)
+				m_target[i] = new PMRC_TARGET();
 		}
 		#endregion
 		#region Subroutines
@@ -1750,7 +1751,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			SettargetSize(targetElements);	//Set the correct array sizes
 
 			Data.CopyTo(m_Data, 0);
-			// The array is rebuilt here, replacing the null entries left by SettargetSize with
+			// The array is rebuilt here, replacing the empty entries left by SettargetSize with
 			// targets unpacked from their own slices of the buffer.
 			m_target = new PMRC_TARGET[targetElements];
 			for (int index = 0; index < this.targetElements; index++)

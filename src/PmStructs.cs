@@ -82,11 +82,14 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			base.Pack();
 			this.targets_elements = iNewSize;
 			// Entries are not kept across a resize. The buffer is reallocated, the old entry bytes
-			// are dropped, and the array is replaced with new null slots.
+			// are dropped, and the array is replaced with new empty strings.
 			byte[] newStructSize = new byte[PMRC_TARGET_LISTFixedSize + (this.targets_elements*100)];
 			Buffer.BlockCopy(m_Data, 0, newStructSize, 0, PMRC_TARGET_LISTFixedSize);
 			m_Data = newStructSize;
-			this.m_targets = new PMRC_STRING[this.targets_elements];		}
+			this.m_targets = new PMRC_STRING[this.targets_elements];
+			for (int i = 0; i < this.targets_elements; i++)
+				this.m_targets[i] = new PMRC_STRING();
+		}
 
 		internal override void EndianSwap(bool bHostToNetwork)
 		{
@@ -843,8 +846,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			byte[] newStructSize = new byte[PMRC_OPERATION_LISTFixedSize + (this.operations_elements*100)];
 			Buffer.BlockCopy(m_Data, 0, newStructSize, 0, PMRC_OPERATION_LISTFixedSize);
 			m_Data = newStructSize;
-			// The new array holds only nulls.
-			this.m_operations = new PMRC_STRING[this.operations_elements];		}
+			// The new array holds empty strings.
+			this.m_operations = new PMRC_STRING[this.operations_elements];
+			for (int i = 0; i < this.operations_elements; i++)
+				this.m_operations[i] = new PMRC_STRING();
+		}
 
 		internal override void EndianSwap(bool bHostToNetwork)
 		{
@@ -1499,8 +1505,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
 		/// <summary>PMRC_LAYER_LIST :: Gets the layers</summary>
 		public PMRC_STRING[] layers {
-			// The array is returned directly. Every slot has to be filled before Pack or
-			// EndianSwap, since new arrays hold nulls.
+			// The array is returned directly, so callers fill its slots in place.
 			get { 
 				return m_layers; 
 			}
@@ -1524,7 +1529,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			byte[] newStructSize = new byte[PMRC_LAYER_LISTFixedSize + (this.layers_elements*100)];
 			Buffer.BlockCopy(m_Data, 0, newStructSize, 0, PMRC_LAYER_LISTFixedSize);
 			m_Data = newStructSize;
-			this.m_layers = new PMRC_STRING[this.layers_elements];		}
+			this.m_layers = new PMRC_STRING[this.layers_elements];
+			for (int i = 0; i < this.layers_elements; i++)
+				this.m_layers[i] = new PMRC_STRING();
+		}
 
 		internal override void EndianSwap(bool bHostToNetwork)
 		{

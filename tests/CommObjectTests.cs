@@ -48,6 +48,22 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster.Tests
       Assert.Contains("was not found in the", Assert.Throws<Exception>(() => CommObject.CreateMessages(new PMRC_POS())).Message);
       Assert.Throws<Exception>(() => CommObject.CreateDownLinkMessage(3, 16384, new byte[9990]));
     }
+
+    [Fact]
+    public void ResizedListsPackBeforeEveryEntryIsSet()
+    {
+      PMRC_PRODUCT_LIST products = new PMRC_PRODUCT_LIST();
+      products.Setproduct_listSize(2);
+      products.product_list[1].@string = "Box";
+      PMRC_PRODUCT_LIST productsCopy = new PMRC_PRODUCT_LIST();
+      productsCopy.UnPack(products.Pack(true), true);
+      Assert.Equal("Box", productsCopy.product_list[1].@string);
+
+      PMRC_ACTION_LIST actions = new PMRC_ACTION_LIST();
+      actions.Setaction_listSize(2);
+      actions.action_list[0].@string = "Grip";
+      Assert.Equal("Grip", ((PMRC_ACTION_LIST)actions.Clone()).action_list[0].@string);
+    }
   }
 
   public class UplinkTests : KernelTest
