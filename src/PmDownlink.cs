@@ -29,7 +29,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         {
             try
             {
-                _downlinkDeviceName   = "/pipe/downlink2";
+                _downlinkDeviceName   = PmOpDef.DownlinkDevice;
                 _downlinkStream       = new DeviceDriverStream(_downlinkDeviceName, DeviceAccess.Write);
                 if(_downlinkStream == null)
                     throw new Exception("Instantiation of downlinkstream failed");

@@ -1711,7 +1711,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         // Copies FpSetup.xml from the controller's (PM_RCMODE$)/<project> directory into the local
         // directory, overwriting the previous local copy. All XML readers in this class read from
         // that local copy.
-        _fileSystem.GetFile("(PM_RCMODE$)" + '/' + ProjectDirectory + '/' + "FpSetup.xml", _fileSystem.LocalDirectory + '/' + "FpSetup.xml");
+        _fileSystem.GetFile(PmOpDef.RCModeFolder + '/' + ProjectDirectory + '/' + PmXmlDef.SetupFile, _fileSystem.LocalDirectory + '/' + PmXmlDef.SetupFile);
       }
       catch (Exception exc)
       {
@@ -1737,7 +1737,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       try
       {
-        _fileSystem.GetFile("(PM_RCMODE$)" + '/' + ProjectDirectory + '/' + "Tune.xml", _fileSystem.LocalDirectory + '/' + "Tune.xml");
+        _fileSystem.GetFile(PmOpDef.RCModeFolder + '/' + ProjectDirectory + '/' + PmXmlDef.TuneFile, _fileSystem.LocalDirectory + '/' + PmXmlDef.TuneFile);
       }
       catch (Exception exc)
       {
@@ -2600,7 +2600,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           // The old project is cleared only after the new setup file was fetched. If the fetch
           // fails, the previous collections are kept.
           ResetProject();
-          XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + "FpSetup.xml"));
+          XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + PmXmlDef.SetupFile));
           XmlSetupReader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
           // With XmlResolver set to null, no external DTDs or entities are fetched while the setup
           // file is parsed.
@@ -3109,28 +3109,28 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                             attrValue = "", attrValue1, attrValue2, attrValue3,
                             Id, Index, Name, x, y, z, q1, q2, q3, q4,
                             v_ori, v_tcp, accmax, PickTime, PlaceTime, PickActivation, PlaceActivation;
-      FileSystem            _filesystem;
+      FileSystem            fileSystem;
       XmlTextReader         XmlTuneReader = null;
       XmlDocument           XmlTuneDoc = new XmlDocument();
       XmlNodeList           XmlTuneNodeList, XmlSubNodeList;
       int                   i, j;
       try
       {
-        _filesystem = _controller.FileSystem;
+        fileSystem = _controller.FileSystem;
 
         // Fetches Tune.xml from (PM_RCMODE$)/<project> into the local directory before parsing.
-        string destinationFile = Path.Combine("(PM_RCMODE$)", ProjectDirectory);
-        destinationFile = Path.Combine(destinationFile, "Tune.xml");
+        string remoteFile = Path.Combine(PmOpDef.RCModeFolder, ProjectDirectory);
+        remoteFile = Path.Combine(remoteFile, PmXmlDef.TuneFile);
 
-        string sourceFile = Path.Combine(_filesystem.LocalDirectory, "Tune.xml");
+        string localFile = Path.Combine(fileSystem.LocalDirectory, PmXmlDef.TuneFile);
         
-        _filesystem.GetFile(destinationFile, sourceFile);
+        fileSystem.GetFile(remoteFile, localFile);
 
         _strProjectDirectory = ProjectDirectory;
 
         if(GetTuneFile(_strProjectDirectory))
         {
-          XmlTuneReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + "Tune.xml"));
+          XmlTuneReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + PmXmlDef.TuneFile));
           XmlTuneReader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
           XmlTuneReader.XmlResolver = null;
           XmlTuneDoc.Load(XmlTuneReader);
@@ -3450,24 +3450,24 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     public bool CheckDate()
     {
       bool  versionOk = true;
-      FileSystem            _filesystem;
+      FileSystem            fileSystem;
       XmlTextReader XmlSetupReader = null;
       XmlDocument XmlSetupDoc = new XmlDocument();
 
         try
         {
-            _filesystem = _controller.FileSystem;
+            fileSystem = _controller.FileSystem;
 
-            string destinationFile = Path.Combine("(PM_RCMODE$)", ProjectDirectory);
-            destinationFile = Path.Combine(destinationFile, "FpSetup.xml");
+            string remoteFile = Path.Combine(PmOpDef.RCModeFolder, ProjectDirectory);
+            remoteFile = Path.Combine(remoteFile, PmXmlDef.SetupFile);
 
-            string sourceFile = Path.Combine(_filesystem.LocalDirectory, "FpSetup.xml");
+            string localFile = Path.Combine(fileSystem.LocalDirectory, PmXmlDef.SetupFile);
 
             // Fetches the setup file again from ProjectDirectory, so the date compared comes from
             // the controller's current copy.
-            _filesystem.GetFile(destinationFile, sourceFile);
+            fileSystem.GetFile(remoteFile, localFile);
 
-            XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + "FpSetup.xml"));
+            XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + PmXmlDef.SetupFile));
             XmlSetupReader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
             XmlSetupReader.XmlResolver = null;
             XmlSetupDoc.Load(XmlSetupReader);
@@ -3537,20 +3537,20 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
               projectName = _projectName;
           }
           
-          FileSystem _filesystem;
+          FileSystem fileSystem;
 
-          _filesystem = _controller.FileSystem;
+          fileSystem = _controller.FileSystem;
 
-          string destinationFile = Path.Combine("(PM_RCMODE$)", projectName);
-          destinationFile = Path.Combine(destinationFile, "FpSetup.xml");
+          string remoteFile = Path.Combine(PmOpDef.RCModeFolder, projectName);
+          remoteFile = Path.Combine(remoteFile, PmXmlDef.SetupFile);
 
-          string sourceFile = Path.Combine(_filesystem.LocalDirectory, "FpSetup.xml");
+          string localFile = Path.Combine(fileSystem.LocalDirectory, PmXmlDef.SetupFile);
 
-          _filesystem.GetFile(destinationFile, sourceFile);
+          fileSystem.GetFile(remoteFile, localFile);
 
           if (GetSetupFile(projectName))
           {
-              XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + "FpSetup.xml"));
+              XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + PmXmlDef.SetupFile));
               XmlSetupReader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
               XmlSetupReader.XmlResolver = null;
               XmlSetupDoc.Load(XmlSetupReader);
@@ -3634,7 +3634,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         _strProjectDirectory = ProjectDirectory;
         if(GetSetupFile(_strProjectDirectory))
         {
-          XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + "FpSetup.xml"));
+          XmlSetupReader = new XmlTextReader(new StreamReader(_fileSystem.LocalDirectory + '/' + PmXmlDef.SetupFile));
           XmlSetupReader.WhitespaceHandling = System.Xml.WhitespaceHandling.None;
           XmlSetupReader.XmlResolver = null;
           XmlSetupDoc.Load(XmlSetupReader);

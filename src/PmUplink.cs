@@ -14,7 +14,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
             // lets this side inject its own three-byte control messages (noop and stop) that the
             // worker thread then reads back.
             try {
-                _strUplinkDeviceName="/pipe/uplink2";
+                _strUplinkDeviceName=PmOpDef.UplinkDevice;
                 _uplinkStream = new DeviceDriverStream(_strUplinkDeviceName,DeviceAccess.Read);
                 // A constructor expression in C# never yields null. Any failure here shows up as
                 // an exception that the catch block below handles.

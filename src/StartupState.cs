@@ -147,7 +147,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
             {
               // For project "Demo", task "T_ROB1" and program "Main.mod" this gives
               // "(PM_RCMODE$)/Demo/T_ROB1/Main.mod".
-              program = "(PM_RCMODE$)/" +
+              program = PmOpDef.RCModeFolder + "/" +
                 Machine.Project.ProjectName + "/" +
                 robot.Task + "/" +
                 robot.RapidProgram;
