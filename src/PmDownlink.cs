@@ -254,7 +254,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
         /// <summary>
         /// Wraps one request in a one-element array, builds the message body from it, then adds the
-        /// downlink header for _procId with 16384 as the size argument. A request whose built data
+        /// downlink header for _procId with the pmrc message type. A request whose built data
         /// exceeds what that header allows is not checked here.
         /// </summary>
         private void SendMessage(PMStructBase req)
@@ -262,13 +262,13 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
             try
             {
 
-                PMStructBase[] test = new PMStructBase[1];
-                test[0] = req;
-                Byte[] byte_object_data;
-                Byte[] byte_object_data2;
-                byte_object_data = CommObject.CreateMessages(test);
-                byte_object_data2 = CommObject.CreateDownLinkMessage(_procId, 16384, byte_object_data);
-                _downlinkStream.Write(byte_object_data2, 0, byte_object_data2.Length);
+                PMStructBase[] requests = new PMStructBase[1];
+                requests[0] = req;
+                Byte[] messageData;
+                Byte[] downlinkMessage;
+                messageData = CommObject.CreateMessages(requests);
+                downlinkMessage = CommObject.CreateDownLinkMessage(_procId, Constants_pmrc_d.pmrc_message_type, messageData);
+                _downlinkStream.Write(downlinkMessage, 0, downlinkMessage.Length);
             }
             catch (Exception ex)
             {

@@ -339,9 +339,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
                 _master = Master;
 				_products_in_tool = ProductsInTool;
 				_current_slave_index = CurrentSlaveIndex;
-                // The 25-element array is replaced by the next assignment. Slaves therefore
-                // returns the caller's array, and it is null if the caller passed null.
-                _slaves = new PMRC_QUEUE_RECOVER_DATA[25];
+                // Slaves returns the caller's array, and it is null if the caller passed null.
                 _slaves = Slaves;
             }
             #endregion
@@ -489,16 +487,16 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
             {
                 int count;
 
-                // A single read takes at most 10000 bytes. A larger burst arrives over later reads
-                // and is decoded separately.
-                byte[] buffer = new byte[10000];
-                count = _uplinkStream.Read(buffer, 0, 10000);
+                // A single read takes at most uplink_max_data_size bytes. A larger burst arrives
+                // over later reads and is decoded separately.
+                byte[] buffer = new byte[Constants_uplink_d.uplink_max_data_size];
+                count = _uplinkStream.Read(buffer, 0, Constants_uplink_d.uplink_max_data_size);
                 // If count is under 3, the index checks below throw. The outer catch reports that
                 // and the read is dropped.
                 return_vector = new byte[count];
                 Array.Copy(buffer, 0, return_vector, 0, count);
 
-                // Detecting a null array
+                // Detecting the stop message that Stop writes
                 if (return_vector[0] == 0 & return_vector[1] == 1 & return_vector[2] == 2)
                 {
                     return;
@@ -609,13 +607,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
                         else if (pmStruct is PMRC_EVENT_RESTART_RESP_PARAM_1)
                         {
                             PMRC_EVENT_RESTART_RESP_PARAM_1 evnt;
-                            PMRC_RESTART_ACTION action;
 
                             evnt = pmStruct as PMRC_EVENT_RESTART_RESP_PARAM_1;
                             if (evnt != null)
                             {
-                                action = evnt.restart_action;
-
                                 if (ErrorRecoveryState != null)
                                 {
                                     ErrorRecArgs args = new ErrorRecArgs(evnt.context_index, evnt.restart_action, evnt.status);
