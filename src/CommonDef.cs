@@ -271,19 +271,19 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     /// </summary>
     public List<ProjectInfo> RcProjects()
     {
-      List<ProjectInfo> projects = new List<DRAVEVIO.Robotics.Processes.PickMaster.ProjectInfo>();
-      List<string> packageFolds = ProjectFolders();
+      List<ProjectInfo> projects = new List<ProjectInfo>();
+      List<string> folders = ProjectFolders();
       DRAVEVIO.Robotics.Controllers.FileSystemDomain.FileSystem fs = _pmProject.Controller.FileSystem;
-      foreach (string package in packageFolds)
+      foreach (string folder in folders)
       {
-        string remotePackage = System.IO.Path.Combine(PmOpDef.RCModeFolder, package);
+        string remoteSetupFile = System.IO.Path.Combine(PmOpDef.RCModeFolder, folder);
 
-        remotePackage = System.IO.Path.Combine(remotePackage, PmXmlDef.SetupFile);
+        remoteSetupFile = System.IO.Path.Combine(remoteSetupFile, PmXmlDef.SetupFile);
         string setupFile = System.IO.Path.Combine(fs.LocalDirectory, PmXmlDef.SetupFile);
 
         try
         {
-          fs.GetFile(remotePackage, setupFile);
+          fs.GetFile(remoteSetupFile, setupFile);
           ProjectInfo info = new ProjectInfo();
           XmlDocument doc = new XmlDocument();
           doc.Load(setupFile);
@@ -569,9 +569,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       : base()
     {
     }
-    public void Add(PmFlowProduct flprd)
+    public void Add(PmFlowProduct flowProduct)
     {
-      this.List.Add(flprd);
+      this.List.Add(flowProduct);
     }
 
     public PmFlowProduct Item(int i)
@@ -588,9 +588,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       : base()
     {
     }
-    public void Add(PmProduct prd)
+    public void Add(PmProduct product)
     {
-      this.List.Add(prd);
+      this.List.Add(product);
     }
 
     /// <summary>
@@ -601,10 +601,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmProduct Collection is empty");
-      foreach (PmProduct prd in this.List)
+      foreach (PmProduct product in this.List)
       {
-        if (prd.Index == index)
-          return prd;
+        if (product.Index == index)
+          return product;
       }
       return null;
     }
@@ -619,9 +619,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     public PmRobotCollection() : base()
     {
     }
-    public void Add(PmRobot obj)
+    public void Add(PmRobot robot)
     {
-      this.List.Add(obj);
+      this.List.Add(robot);
     }
 
     public PmRobot Item(string name)
@@ -647,9 +647,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     public PmControllerCollection() : base()
     {
     }
-    public void Add(PmController rc)
+    public void Add(PmController controller)
     {
-      this.List.Add(rc);
+      this.List.Add(controller);
     }
 
     public PmController Item(int i)
@@ -663,10 +663,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmController Collection is empty");
-      foreach (PmController rc in this.List)
+      foreach (PmController controller in this.List)
       {
-        if (rc.Name.Equals(name))
-          return rc;
+        if (controller.Name.Equals(name))
+          return controller;
       }
       return null;
     }
@@ -681,9 +681,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       : base()
     {
     }
-    public void Add(PmWorkareaTuningLimits workarea)
+    public void Add(PmWorkareaTuningLimits limits)
     {
-      this.List.Add(workarea);
+      this.List.Add(limits);
     }
 
     public PmWorkareaTuningLimits Item(int i)
@@ -697,10 +697,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmWorkareaTuningLimits Collection is empty");
-      foreach (PmWorkareaTuningLimits wa in this.List)
+      foreach (PmWorkareaTuningLimits limits in this.List)
       {
-        if (wa.Name.Equals(name))
-          return wa;
+        if (limits.Name.Equals(name))
+          return limits;
       }
       return null;
     }
@@ -714,9 +714,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       : base()
     {
     }
-    public void Add(PmProductTuningLimits workarea)
+    public void Add(PmProductTuningLimits limits)
     {
-      this.List.Add(workarea);
+      this.List.Add(limits);
     }
 
     public PmProductTuningLimits Item(int i)
@@ -730,10 +730,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmProductTuningLimits Collection is empty");
-      foreach (PmProductTuningLimits wa in this.List)
+      foreach (PmProductTuningLimits limits in this.List)
       {
-        if (wa.Name.Equals(name))
-          return wa;
+        if (limits.Name.Equals(name))
+          return limits;
       }
       return null;
     }
@@ -747,19 +747,19 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       : base()
     {
     }
-    public void Add(PmWorkareaTuning workarea)
+    public void Add(PmWorkareaTuning tuning)
     {
-      this.List.Add(workarea);
+      this.List.Add(tuning);
     }
 
     public PmWorkareaTuning Item(int index)
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmWorkareaTuning Collection is empty");
-      foreach (PmWorkareaTuning wa in this.List)
+      foreach (PmWorkareaTuning tuning in this.List)
       {
-        if (wa.Index == index)
-          return wa;
+        if (tuning.Index == index)
+          return tuning;
       }
       return null;
     }
@@ -768,10 +768,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmWorkareaTuning Collection is empty");
-      foreach (PmWorkareaTuning wa in this.List)
+      foreach (PmWorkareaTuning tuning in this.List)
       {
-        if (wa.Name.Equals(name))
-          return wa;
+        if (tuning.Name.Equals(name))
+          return tuning;
       }
       return null;
     }
@@ -802,10 +802,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmProductTuning Collection is empty");
-      foreach (PmTuneValue pt in this.List)
+      foreach (PmTuneValue tuneValue in this.List)
       {
-        if (pt.Name.Equals(name))
-          return pt;
+        if (tuneValue.Name.Equals(name))
+          return tuneValue;
       }
       return null;
     }
@@ -820,19 +820,19 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       : base()
     {
     }
-    public void Add(PmProductTuning workarea)
+    public void Add(PmProductTuning tuning)
     {
-      this.List.Add(workarea);
+      this.List.Add(tuning);
     }
 
     public PmProductTuning Item(int index)
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmProductTuning Collection is empty");
-      foreach (PmProductTuning wa in this.List)
+      foreach (PmProductTuning tuning in this.List)
       {
-        if (wa.Index == index)
-          return wa;
+        if (tuning.Index == index)
+          return tuning;
       }
       return null;
     }
@@ -841,10 +841,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmProductTuning Collection is empty");
-      foreach (PmProductTuning wa in this.List)
+      foreach (PmProductTuning tuning in this.List)
       {
-        if (wa.Name.Equals(name))
-          return wa;
+        if (tuning.Name.Equals(name))
+          return tuning;
       }
       return null;
     }
@@ -875,10 +875,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     {
       if (this.List.Count == 0)
         throw new InvalidOperationException("PmProductTuning Collection is empty");
-      foreach (PmProductTuneValue pt in this.List)
+      foreach (PmProductTuneValue tuneValue in this.List)
       {
-        if (pt.Name.Equals(name))
-          return pt;
+        if (tuneValue.Name.Equals(name))
+          return tuneValue;
       }
       return null;
     }
