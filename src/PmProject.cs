@@ -483,8 +483,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     private StateMachine _stateMachine;
     private TpsResourceManager _ResMan;
 
-    private Hashtable _Activators;
-    
     private FlowInfo[] _flowStopInfo;
     private EnabledRestartOptions _restartOptions;
 
@@ -1007,8 +1005,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       {
         _ResMan = ResMan;
 
-        _Activators = new Hashtable();
-
         // Each timer is created disarmed, with both due time and period set to Timeout.Infinite.
         // It fires only after StartTimeOutTimer arms it.
         _timeOutTimerProjStateReq = new System.Threading.Timer(new TimerCallback(timeOutTimerProjStateReq_Tick), this, Timeout.Infinite, Timeout.Infinite);
@@ -1409,11 +1405,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           StopTimeOutTimer(_timeOutTimerTuneDataReq);
         }
 
-        WATuneEventArgs exc = new WATuneEventArgs(e.Status, e.Value);
+        WATuneEventArgs args = new WATuneEventArgs(e.Status, e.Value);
 
         if (WATuneData != null)
         {
-          WATuneData(this, exc);
+          WATuneData(this, args);
         }
       }
       catch (Exception x)
@@ -1441,10 +1437,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         {
           StopTimeOutTimer(_timeOutTimerTuneDataReq);
         }
-        ProductTuneEventArgs exc = new ProductTuneEventArgs(e.Status, e.Value);
+        ProductTuneEventArgs args = new ProductTuneEventArgs(e.Status, e.Value);
         if (ProductTuneData != null)
         {
-          ProductTuneData(this, exc);
+          ProductTuneData(this, args);
         }
 
       }
@@ -1474,10 +1470,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           StopTimeOutTimer(_timeOutTimerTuneDataReq);
         }
 
-        ResetTuneEventArgs exc = new ResetTuneEventArgs(e.Status);
+        ResetTuneEventArgs args = new ResetTuneEventArgs(e.Status);
         if (ResetTuneData != null)
         {
-          ResetTuneData(this, exc);
+          ResetTuneData(this, args);
         }
       }
       catch (Exception x)
@@ -1563,10 +1559,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           }
         }
 
-        FlowStateEventArgs exc = new FlowStateEventArgs(flowname, flowStateNow, jobStateNow, masterBatchIdNow, e.UserData);
+        FlowStateEventArgs args = new FlowStateEventArgs(flowname, flowStateNow, jobStateNow, masterBatchIdNow, e.UserData);
         if (FlowStateChanged != null)
         {
-          FlowStateChanged(this, exc);
+          FlowStateChanged(this, args);
         }
       }
       catch (Exception x)
@@ -1861,7 +1857,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       try 
       {
         // The event args carry the name of the restarted flow, none when no flow has the index.
-        PmProject.ErrorRecEventArgs exc = new PmProject.ErrorRecEventArgs(null);
+        PmProject.ErrorRecEventArgs args = new PmProject.ErrorRecEventArgs(null);
         // Only a recovery that reports OK restarts the flow and raises ErrorRecState. Other
         // statuses are ignored here.
         if (e.Status == PMRC_STATUS.PMRC_STATUS_OK)
@@ -1870,7 +1866,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           {
             if (flow.Index == e.Index)
             {
-              exc = new PmProject.ErrorRecEventArgs(flow.Name);
+              args = new PmProject.ErrorRecEventArgs(flow.Name);
               // The private overload is used, so the restart requires motors on and arms the
               // flow-start timeout.
               RequestFlowStart(flow.Index);
@@ -1879,7 +1875,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           }
           if (ErrorRecState != null)
           {
-            ErrorRecState(this, exc);
+            ErrorRecState(this, args);
           }
         }
       }
@@ -2580,8 +2576,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     /// ----------------------------------------------------------------------
     internal void CreateProject(string ProjectDirectory)
     {
-      int                   i,j,n,k,m,WorkareaTuneId = 0;
-      string                groupOutput, Name, Index, Id, Default, Type, Activate, Deactivate, Idle, Start_index, Length;
+      int                   i,j,k,m,WorkareaTuneId = 0;
+      string                groupOutput, Name, Index, Default, Activate, Deactivate, Idle, Start_index, Length;
       string                attrValue, attrValue1, attrValue2;
       object                entry = null, temp = null;
       bool                  LoadRapid = false;
@@ -2790,9 +2786,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                   try
                   {
                       getAttributeData( XmlToolConfigNodeList, k, "Name", out attrValue );
-                      PmSignal sign = new PmSignal(_iOSystem, attrValue);
-                      wa.SignalCollection.Add(sign);
-                      if (sign.Type == "N/A")
+                      PmSignal signal = new PmSignal(_iOSystem, attrValue);
+                      wa.SignalCollection.Add(signal);
+                      if (signal.Type == "N/A")
                       {
                           ReportMissingWorkAreaSignal = true;
                       }
@@ -2802,7 +2798,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                       throw new Exception("PickMaster\n\nSignal not defined:\n" + XmlToolConfigNodeList[k].Attributes.GetNamedItem("Name").Value);
                   }
                 }
-              } // END FOR tool
+              } // END FOR signals
             } // END IF
           } // END FOR workarea
 
@@ -2848,8 +2844,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                   // the first occurrence only.
                   if (_collGrippers.Item(i).Activators.Contains(attrValue))
                   {
-                      PmActivator ANew = (PmActivator)_collGrippers.Item(i).Activators[attrValue];
-                      _collGrippers.Item(i).ToolConfigList[j].ZoneList[k].ActivatorCollection.Add(ANew);
+                      PmActivator sharedActivator = (PmActivator)_collGrippers.Item(i).Activators[attrValue];
+                      _collGrippers.Item(i).ToolConfigList[j].ZoneList[k].ActivatorCollection.Add(sharedActivator);
                   }
                   else
                   {
@@ -2907,39 +2903,39 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
           XmlSetupNodeList = XmlSetupDoc.GetElementsByTagName("OperationSet");
           for (i = 0; i < XmlSetupNodeList.Count; ++i)
           {
-              string myId = "";
-              string myWorkarea = "";
+              string id = "";
+              string workarea = "";
 
               getAttributeData(XmlSetupNodeList, i, "Name", out attrValue);
-              getAttributeData(XmlSetupNodeList, i, "Id", out myId);
-              getAttributeData(XmlSetupNodeList, i, "Workarea", out myWorkarea);
-              PmOperationSet myOT = new PmOperationSet(attrValue, XmlConvert.ToInt32(myId), XmlConvert.ToInt32(myWorkarea));
-              string myType = "";
+              getAttributeData(XmlSetupNodeList, i, "Id", out id);
+              getAttributeData(XmlSetupNodeList, i, "Workarea", out workarea);
+              PmOperationSet operationSet = new PmOperationSet(attrValue, XmlConvert.ToInt32(id), XmlConvert.ToInt32(workarea));
+              string type = "";
               // Any Type other than "Format" means Pattern. A missing Type leaves the
               // PmOperationSet default.
-              if (getAttributeData(XmlSetupNodeList, i, "Type", out myType))
+              if (getAttributeData(XmlSetupNodeList, i, "Type", out type))
               {
-                  if (myType.Equals("Format"))
+                  if (type.Equals("Format"))
                   {
-                      myOT.Type = OpSetType.Format;
+                      operationSet.Type = OpSetType.Format;
                   }
                   else
                   {
-                      myOT.Type = OpSetType.Pattern;
+                      operationSet.Type = OpSetType.Pattern;
                   }
               }
 
               // Default is false - not a pick
-              myOT.Pick = false;
+              operationSet.Pick = false;
               // Only OperationType "Pick" marks a pick set.
-              if (getAttributeData(XmlSetupNodeList, i, "OperationType", out myType))
+              if (getAttributeData(XmlSetupNodeList, i, "OperationType", out type))
               {
-                  if (myType.Equals("Pick"))
+                  if (type.Equals("Pick"))
                   {
-                      myOT.Pick = true;
+                      operationSet.Pick = true;
                   }
               }
-              _OperationSetList.Add(myOT);
+              _OperationSetList.Add(operationSet);
           } // END FOR OperationSets
 
           /********************   Flow information   *********************/
@@ -2989,40 +2985,40 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
             } // END FOR workareas
           } // END FOR flow
 
-          PmFlow.SlaveStatistic ss;
+          PmFlow.SlaveStatistic slaveStatistic;
 
           // This runs after all flows and workareas are loaded because statistics are named by
           // looking up workareas by index. A slave index with no workarea gets no statistic entry.
-          foreach( PmFlow fl in _collFlows )
+          foreach( PmFlow flow in _collFlows )
           {
             PmWorkarea wa = null;
 
-            foreach (byte slaveIndex in fl.Slaves)
+            foreach (byte slaveIndex in flow.Slaves)
             {
               wa = _collWorkareas.Item( slaveIndex );
               if( wa != null )
               {
-                ss = new PmFlow.SlaveStatistic();
+                slaveStatistic = new PmFlow.SlaveStatistic();
 
-                ss.Index = slaveIndex;
-                ss.Name = wa.Name;
-                ss.State = PmFlow.SlaveState.NONE;
+                slaveStatistic.Index = slaveIndex;
+                slaveStatistic.Name = wa.Name;
+                slaveStatistic.State = PmFlow.SlaveState.NONE;
 
-                fl.SlaveStatistics.Add( ss );
+                flow.SlaveStatistics.Add( slaveStatistic );
               }
             }
 
             // The master index is always recorded. The name is filled only when a workarea with
             // that index exists.
-            fl.MasterStatistics.Index = fl.Master;
-            wa = _collWorkareas.Item( fl.Master );
+            flow.MasterStatistics.Index = flow.Master;
+            wa = _collWorkareas.Item( flow.Master );
             if( wa != null )
             {
-              fl.MasterStatistics.Name = wa.Name;
+              flow.MasterStatistics.Name = wa.Name;
             }
           }
 
-          // Particial init of stop info, rest is done when start/stop options updated.
+          // Partial init of stop info, rest is done when start/stop options updated.
           _flowStopInfo = new FlowInfo[_collFlows.Count];
           for (i = 0; i < _collFlows.Count; ++i)
           {
@@ -3106,7 +3102,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                             acc_max, acc_min,
                             dwell_pick_max, dwell_pick_min, dwell_place_max, dwell_place_min,                            
                             activate_pick_max, activate_pick_min, activate_place_max, activate_place_min,
-                            attrValue = "", attrValue1, attrValue2, attrValue3,
+                            attrValue = "", attrValue1, attrValue2,
                             Id, Index, Name, x, y, z, q1, q2, q3, q4,
                             v_ori, v_tcp, accmax, PickTime, PlaceTime, PickActivation, PlaceActivation;
       FileSystem            fileSystem;
@@ -3243,8 +3239,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                 XmlSubNodeList = XmlTuneNodeList[i].ChildNodes;
                 for (j = 0; j < XmlSubNodeList.Count; ++j)
                 {
-                  PmWorkareaTuning wat = wa as PmWorkareaTuning;
-                  if (wat != null)
+                  if (wa != null)
                   {
                     // Current values and their "_default" counterparts are stored side by side,
                     // told apart by the element name.
@@ -3257,7 +3252,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                       getAttributeData(XmlSubNodeList, j, "y", out y);
                       getAttributeData(XmlSubNodeList, j, "z", out z);
                       PmTuneValue pm_trans = new PmTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(x, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(y, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(z, System.Globalization.NumberFormatInfo.InvariantInfo));
-                      wat.TuningCollection.Add(pm_trans);
+                      wa.TuningCollection.Add(pm_trans);
                     }
                     else if (XmlSubNodeList[j].Name == "rot" || XmlSubNodeList[j].Name == "rot_default")
                     {
@@ -3266,7 +3261,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                       getAttributeData(XmlSubNodeList, j, "q3", out q3);
                       getAttributeData(XmlSubNodeList, j, "q4", out q4);
                       PmTuneValue pm_rot = new PmTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(q1, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(q2, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(q3, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(q4, System.Globalization.NumberFormatInfo.InvariantInfo));
-                      wat.TuningCollection.Add(pm_rot);
+                      wa.TuningCollection.Add(pm_rot);
 
                       Orient rotation = new Orient();
                       rotation.Q1 = Convert.ToDouble(q1, System.Globalization.NumberFormatInfo.InvariantInfo);
@@ -3277,8 +3272,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                       double rx, ry, rz;
                       rotation.ToEulerAngles(out rx, out ry, out rz);
 
-                      PmTuneValue angle = new PmTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(rx, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(ry, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(rz, System.Globalization.NumberFormatInfo.InvariantInfo));
-                      wat.TuningCollection.Add(angle);
+                      PmTuneValue angle = new PmTuneValue(XmlSubNodeList[j].Name, rx, ry, rz);
+                      wa.TuningCollection.Add(angle);
                      }
                    }
                 }
@@ -3331,8 +3326,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                 if (prod != null)
                 {
                   getAttributeData(XmlSubNodeList, j, "accmax", out accmax);
-                  PmProductTuneValue maxAcc = new PmProductTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(accmax, System.Globalization.NumberFormatInfo.InvariantInfo));
-                  prod.TuningCollection.Add(maxAcc);
+                  PmProductTuneValue acceleration = new PmProductTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(accmax, System.Globalization.NumberFormatInfo.InvariantInfo));
+                  prod.TuningCollection.Add(acceleration);
                 }
               }
               else if (XmlSubNodeList[j].Name == "Dwell" || XmlSubNodeList[j].Name == "Dwell_default")
@@ -3341,8 +3336,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                 {
                   getAttributeData(XmlSubNodeList, j, "PickTime", out PickTime);
                   getAttributeData(XmlSubNodeList, j, "PlaceTime", out PlaceTime);
-                  PmProductTuneValue maxDwell = new PmProductTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(PickTime, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(PlaceTime, System.Globalization.NumberFormatInfo.InvariantInfo));
-                  prod.TuningCollection.Add(maxDwell);
+                  PmProductTuneValue dwell = new PmProductTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(PickTime, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(PlaceTime, System.Globalization.NumberFormatInfo.InvariantInfo));
+                  prod.TuningCollection.Add(dwell);
                 }
               }
               else if (XmlSubNodeList[j].Name == "Activate" || XmlSubNodeList[j].Name == "Activate_default")
@@ -3351,8 +3346,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                 {
                   getAttributeData(XmlSubNodeList, j, "PickActivation", out PickActivation);
                   getAttributeData(XmlSubNodeList, j, "PlaceActivation", out PlaceActivation);
-                  PmProductTuneValue maxAct = new PmProductTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(PickActivation, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(PlaceActivation, System.Globalization.NumberFormatInfo.InvariantInfo));
-                  prod.TuningCollection.Add(maxAct);
+                  PmProductTuneValue activation = new PmProductTuneValue(XmlSubNodeList[j].Name, Convert.ToDouble(PickActivation, System.Globalization.NumberFormatInfo.InvariantInfo), Convert.ToDouble(PlaceActivation, System.Globalization.NumberFormatInfo.InvariantInfo));
+                  prod.TuningCollection.Add(activation);
                 }
               }
             }
