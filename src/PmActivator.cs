@@ -98,11 +98,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
                 string str = string.Empty;
                 SByte bytPattern = 0;
-                Int32 i, ii, iii;
+                Int32 charIndex, bitIndex, bit;
                 Boolean[] Groupvalues;
-                byte uiNewState = NewState;
 
-                switch ( uiNewState )
+                switch ( NewState )
                 {
                     case 0:
                         bytPattern = _bytActivate;
@@ -115,31 +114,31 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                         break;
                 }
                 // State holds the state index, as the Boolean[] overload leaves it.
-                if (uiNewState <= 2)
-                    _bytActivatorState = (SByte)uiNewState;
+                if (NewState <= 2)
+                    _bytActivatorState = (SByte)NewState;
 
                 // Converts the chosen pattern into bits starting from the lowest, then shifts them
                 // to the group start. For example, pattern 2 at start index 4 gives 2^5 = 32.
                 str = Convert.ToString(bytPattern, 2);
                 Groupvalues = new Boolean[str.Length];
-                i = str.Length - 1;
-                ii = 0;
+                charIndex = str.Length - 1;
+                bitIndex = 0;
 
-                while (i >= 0)
+                while (charIndex >= 0)
                 {
-                    if (str[i] == '1')
-                        Groupvalues[ii] = true;
+                    if (str[charIndex] == '1')
+                        Groupvalues[bitIndex] = true;
                     else
-                        Groupvalues[ii] = false;
-                    i--;
-                    ii++;
+                        Groupvalues[bitIndex] = false;
+                    charIndex--;
+                    bitIndex++;
                 }
 
                 _uintValue = 0;
-                for (iii = 0; iii < Groupvalues.Length; iii++)
+                for (bit = 0; bit < Groupvalues.Length; bit++)
                 {
-                    if (Groupvalues[iii] == true)
-                        _uintValue += (UInt32)Math.Pow(2, _bytGroupStartIndex + iii);
+                    if (Groupvalues[bit] == true)
+                        _uintValue += (UInt32)Math.Pow(2, _bytGroupStartIndex + bit);
                 }
 
             }

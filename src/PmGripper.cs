@@ -76,7 +76,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         private string _strName;
         private string _strGroupOutput;
         private IOSystem _iOSystem;
-        private GroupSignal _digital;
+        private GroupSignal _groupSignal;
         private Single _fValue;
         private UInt32 _uiMaxValueOnGroupSignal;
         private PmZoneCollection _collZones;
@@ -103,10 +103,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
                 if (sig != null)
                 {
-                    _digital = sig;
+                    _groupSignal = sig;
                     _bGroupOutputNotInRC = false;
                     _bGroupOutputNotConfigured = false;
-                    _uiMaxValueOnGroupSignal = _digital.GroupMaxValue;
+                    _uiMaxValueOnGroupSignal = _groupSignal.GroupMaxValue;
                 }
                 else if (GroupOutput == string.Empty)
                 {
@@ -155,15 +155,15 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         {
             try
             {
-                UInt32 temp = 0;
-                PmActivator act;
+                UInt32 value = 0;
+                PmActivator activator;
                 IDictionaryEnumerator Enumerator = _Activators.GetEnumerator();
                 while ( Enumerator.MoveNext() )
                 {
-                    act = (PmActivator)Enumerator.Value;
-                    temp = temp + act.Value;
+                    activator = (PmActivator)Enumerator.Value;
+                    value = value + activator.Value;
                 }
-                _digital.Write(temp);
+                _groupSignal.Write(value);
             }
             catch (GeneralException ex)
             {
@@ -187,7 +187,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
             try
             {
-                _digital.Changed += new SignalChangedEventHandler(this.SignalChangedEventHandler);
+                _groupSignal.Changed += new SignalChangedEventHandler(this.SignalChangedEventHandler);
             }
             catch (Exception Ex)
             {
@@ -200,7 +200,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         {
             try
             {
-                _digital.Changed -= new SignalChangedEventHandler(this.SignalChangedEventHandler);
+                _groupSignal.Changed -= new SignalChangedEventHandler(this.SignalChangedEventHandler);
             }
             catch (Exception ex)
             {
@@ -239,10 +239,10 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                     sig.Dispose();
             }
 
-            if (this._digital != null)
+            if (this._groupSignal != null)
             {
-                this._digital.Dispose();
-                this._digital = null;
+                this._groupSignal.Dispose();
+                this._groupSignal = null;
             }
         }
 

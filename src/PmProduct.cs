@@ -39,9 +39,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         /// Type and sizes are stored here but not exposed by any property.
         /// </summary>
         private Int16 _shType;
-        private Double _shSizeX;
-        private Double _shSizeY;
-        private Double _shSizeZ;
+        private Double _sizeX;
+        private Double _sizeY;
+        private Double _sizeZ;
         private PMRC_ACC_DATA _pmProductAcceleration;
         private PMRC_RLSUP_SPEEDDATA _pmProductSpeed;
         #endregion
@@ -53,9 +53,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
             this._shIndex = Index;
             this._strName = Name;
             this._shType = Type;
-            this._shSizeX = SizeX;
-            this._shSizeY = SizeY;
-            this._shSizeZ = SizeZ;
+            this._sizeX = SizeX;
+            this._sizeY = SizeY;
+            this._sizeZ = SizeZ;
         }
 
         #endregion

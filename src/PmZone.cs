@@ -70,19 +70,19 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         {
             try
             {
-                SByte tempState = 0;
-                bool IsEqual = true;
+                SByte firstState = 0;
+                bool allEqual = true;
 
-                tempState = ActivatorCollection.Item(0).State;
-                foreach (PmActivator act in ActivatorCollection)
+                firstState = ActivatorCollection.Item(0).State;
+                foreach (PmActivator activator in ActivatorCollection)
                 {
-                    if (act.State != tempState)
-                        IsEqual = false;
+                    if (activator.State != firstState)
+                        allEqual = false;
                 }
-                if (IsEqual == true)
-                    this._bytZoneState = tempState;
+                if (allEqual == true)
+                    this._bytZoneState = firstState;
                 else
-                    this._bytZoneState = 99; //undefined
+                    this._bytZoneState = (SByte)PmActivator.ActivatorStates.UNDEFINED;
             }
             catch (Exception ex)
             {
