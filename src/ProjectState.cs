@@ -91,24 +91,18 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 		#region event handler
 		public override void OnPMRCProjectStateChanged(PmUplink.ProjectStateEventArgs e) {
 			if (e.State == PMRC_PROJECT_STATE.PMRC_PROJECT_RUNNING) {
-				try {
-					Machine.Project.CreateProject(e.Name);
-					Machine.Project.GetTuneData(e.Name);
-					// When PMRC reports the project running but RAPID is stopped, the machine goes
-					// to RapidStopped and not Running. A failure leaves the state Empty and is
-					// reported through StateError.
-					if(Machine.Project.Controller.Rapid.ExecutionStatus == ExecutionStatus.Stopped)
-					{
-						Machine.ChangeState(StateID.RapidStopped);
-					}
-					else
-					{
-						Machine.ChangeState(StateID.Running);
-					}
-				}
-				catch(Exception)
+				Machine.Project.CreateProject(e.Name);
+				Machine.Project.GetTuneData(e.Name);
+				// When PMRC reports the project running but RAPID is stopped, the machine goes
+				// to RapidStopped and not Running. A failure leaves the state Empty and is
+				// reported through StateError.
+				if(Machine.Project.Controller.Rapid.ExecutionStatus == ExecutionStatus.Stopped)
 				{
-					throw;
+					Machine.ChangeState(StateID.RapidStopped);
+				}
+				else
+				{
+					Machine.ChangeState(StateID.Running);
 				}
 			}
 		}
@@ -147,21 +141,15 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 		#region event handler
 		public override void OnPMRCProjectStateChanged(PmUplink.ProjectStateEventArgs e) {
 			if (e.State == PMRC_PROJECT_STATE.PMRC_PROJECT_RUNNING) {
-				try {
-					// The state changes to Running once the project is reloaded. A failing reload
-					// does not enter Running and is reported through StateError.
-					Machine.Project.CreateProject(e.Name);
-					Machine.Project.GetTuneData(e.Name);
-					Machine.ChangeState(StateID.Running);
-					for (int i=0; i<e.ProjectObj.FlowCollection.Count; i++)
-					{
-						e.ProjectObj.RequestFlowState(e.ProjectObj.FlowCollection.Item(i).Name, StateID.Running);
-						e.ProjectObj.FlowCollection.Item(i).StopOption = PmFlow.StopOptions.STOP_END_OF_CYCLE;//Stop after cycle
-					}
-				}
-				catch(Exception)
+				// The state changes to Running once the project is reloaded. A failing reload
+				// does not enter Running and is reported through StateError.
+				Machine.Project.CreateProject(e.Name);
+				Machine.Project.GetTuneData(e.Name);
+				Machine.ChangeState(StateID.Running);
+				for (int i=0; i<e.ProjectObj.FlowCollection.Count; i++)
 				{
-					throw;
+					e.ProjectObj.RequestFlowState(e.ProjectObj.FlowCollection.Item(i).Name, StateID.Running);
+					e.ProjectObj.FlowCollection.Item(i).StopOption = PmFlow.StopOptions.STOP_END_OF_CYCLE;//Stop after cycle
 				}
 			}
 		}
