@@ -49,7 +49,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			{
 				if ( !BitConverter.IsLittleEndian )
 				{
-					DOWNLINK_HEADER DL = (DOWNLINK_HEADER)(object)PM;
+					DOWNLINK_HEADER DL = (DOWNLINK_HEADER)PM;
 					DL.did = EndianSwap( DL.did );
 					DL.user_def = EndianSwap( DL.user_def );
 					DL.user_data = EndianSwap( DL.user_data );
@@ -60,7 +60,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			{
 				if ( !BitConverter.IsLittleEndian )
 				{
-					UPLINK_HEADER UL = (UPLINK_HEADER)(object)PM;
+					UPLINK_HEADER UL = (UPLINK_HEADER)PM;
 					UL.source_type = EndianSwap( UL.source_type );
 					UL.user_def = EndianSwap( UL.user_def );
 					UL.user_data = EndianSwap( UL.user_data );
@@ -115,33 +115,34 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			{
 				throw new ArgumentException( "There must be at least one PMStructBase passed to the CreateMessages function.", "PMs" );
 			}
-			// More than 20 records are rejected before anything is packed.
-			if ( PMs.Length > 20 )
+			// More than pmrc_max_number_of_data_elements records are rejected before anything is
+			// packed.
+			if ( PMs.Length > Constants_pmrc_d.pmrc_max_number_of_data_elements )
 			{
 				throw new ArgumentException( "The number of elements in the array passed to the CreateMessages function was " + PMs.Length +
-					" which exceeds the defined limit of " + 20 + " elements", "PMs" );
+					" which exceeds the defined limit of " + Constants_pmrc_d.pmrc_max_number_of_data_elements + " elements", "PMs" );
 			}
 			
 			PMRC_DATA_ELEMENT_TYPE data_type = new PMRC_DATA_ELEMENT_TYPE();
 			{
-				int iss = 0;
+				int totalSize = 0;
 				foreach (PMStructBase PM in PMs)
 				{
 					// The total is summed first so the output is allocated once at its final size.
-					iss += data_type.ObjectSize + PM.ObjectSize;
+					totalSize += data_type.ObjectSize + PM.ObjectSize;
 				}
 
-				PMRC_MESSAGE_HEADER PMRC_Message_header = new PMRC_MESSAGE_HEADER();
+				PMRC_MESSAGE_HEADER messageHeader = new PMRC_MESSAGE_HEADER();
 				{
-					byte[] OutArray = new byte[iss + PMRC_Message_header.ObjectSize];
+					byte[] OutArray = new byte[totalSize + messageHeader.ObjectSize];
 					{
-						int data_size = PMRC_Message_header.ObjectSize;
+						int data_size = messageHeader.ObjectSize;
 						foreach ( PMStructBase PM in PMs )
 						{
 							// The offset is stored before the count is incremented, so slot i
 							// belongs to the i-th record.
-							PMRC_Message_header.offset[ PMRC_Message_header.number_of_elements ] = (UInt16)( data_size - PMRC_Message_header.ObjectSize );
-							PMRC_Message_header.number_of_elements++;
+							messageHeader.offset[ messageHeader.number_of_elements ] = (UInt16)( data_size - messageHeader.ObjectSize );
+							messageHeader.number_of_elements++;
 							// The enum field name is the type name without its namespace and with
 							// every "_PARAM" removed, e.g. "Ns.FOO_PARAM_X" becomes "FOO_X".
 							string MethodName = PM.ToString().Replace( "_PARAM", "" );
@@ -157,7 +158,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 						}
 						// The message header is packed last because the offsets and count are only
 						// complete after the loop.
-						PMRC_Message_header.Pack( true ).CopyTo( OutArray, 0 );
+						messageHeader.Pack( true ).CopyTo( OutArray, 0 );
 						return OutArray;
 					}
 				}
@@ -168,7 +169,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 		/// Builds a downlink header followed by Data copied unchanged. The size limit counts the
 		/// header too. A null Data throws before any check.
 		/// </summary>
-		public static byte[] CreateDownLinkMessage( Int32 nItmSrcId, Int32 lMsgType, Byte[] Data )
+		public static byte[] CreateDownLinkMessage( Int32 procId, Int32 lMsgType, Byte[] Data )
 		{
 			DOWNLINK_HEADER Header = new DOWNLINK_HEADER();
 			long iSize = ( Header.ObjectSize + Data.Length );
@@ -177,8 +178,8 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 				throw new Exception( "The data size will exceed the limit of 4096 byte in one message.\nThis is due to that the size of the Data array passed to the Write function is to large." );
 			}
 
-			Header.did = 2;
-			Header.user_def = nItmSrcId;
+			Header.did = (int)DOWNLINK_DID.PEVENTTS_LOW_DID;
+			Header.user_def = procId;
 			Header.user_data = lMsgType;
 			Header.data_size = Data.Length;
 
@@ -220,29 +221,29 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 		/// </summary>
 		private static PMStructBase[] GetPMRCMessages( byte[] PMRC_Message )
 		{
-			PMRC_MESSAGE_HEADER PMRC_MESSAGE = new PMRC_MESSAGE_HEADER();
-			byte[] PMRC_Message_Header_Bytes = new byte[PMRC_MESSAGE.ObjectSize];
-			Buffer.BlockCopy( PMRC_Message, 0, PMRC_Message_Header_Bytes, 0, PMRC_MESSAGE.ObjectSize );
-			PMRC_MESSAGE.UnPack( PMRC_Message_Header_Bytes, true );
+			PMRC_MESSAGE_HEADER messageHeader = new PMRC_MESSAGE_HEADER();
+			byte[] PMRC_Message_Header_Bytes = new byte[messageHeader.ObjectSize];
+			Buffer.BlockCopy( PMRC_Message, 0, PMRC_Message_Header_Bytes, 0, messageHeader.ObjectSize );
+			messageHeader.UnPack( PMRC_Message_Header_Bytes, true );
 
 			// The count must fit the offset table, or indexing offset would fail.
-			if ( PMRC_MESSAGE.number_of_elements < 0 || PMRC_MESSAGE.number_of_elements > PMRC_MESSAGE.offset.Length )
+			if ( messageHeader.number_of_elements < 0 || messageHeader.number_of_elements > messageHeader.offset.Length )
 			{
 				throw new ArgumentException( "The number of elements in the PMRC message header is out of range.", "PMRC_Message" );
 			}
 
-			PMStructBase[] AnswerData = new PMStructBase[PMRC_MESSAGE.number_of_elements];
-			for ( int i = 0; i < PMRC_MESSAGE.number_of_elements; i++ )
+			PMStructBase[] AnswerData = new PMStructBase[messageHeader.number_of_elements];
+			for ( int i = 0; i < messageHeader.number_of_elements; i++ )
 			{
 				PMRC_DATA_ELEMENT_TYPE PMRC_DataElement = new PMRC_DATA_ELEMENT_TYPE();
 				// Sums are done in long, so large offsets cannot wrap past the bound checks.
-				long lElementStart = (long)PMRC_MESSAGE.ObjectSize + (long)PMRC_MESSAGE.offset[ i ];
+				long lElementStart = (long)messageHeader.ObjectSize + (long)messageHeader.offset[ i ];
 				if ( lElementStart + PMRC_DataElement.ObjectSize > PMRC_Message.Length )
 				{
 					throw new ArgumentException( "An element offset in the PMRC message header is outside the message.", "PMRC_Message" );
 				}
 				PMRC_Message_Header_Bytes = new byte[PMRC_DataElement.ObjectSize];
-				Buffer.BlockCopy( PMRC_Message, Convert.ToInt32( PMRC_MESSAGE.ObjectSize + PMRC_MESSAGE.offset[ i ] ), PMRC_Message_Header_Bytes, 0, PMRC_DataElement.ObjectSize );
+				Buffer.BlockCopy( PMRC_Message, Convert.ToInt32( messageHeader.ObjectSize + messageHeader.offset[ i ] ), PMRC_Message_Header_Bytes, 0, PMRC_DataElement.ObjectSize );
 				PMRC_DataElement.UnPack( PMRC_Message_Header_Bytes, true );
 
 				if ( (long)PMRC_DataElement.data_size < 0 || lElementStart + PMRC_DataElement.ObjectSize + (long)PMRC_DataElement.data_size > PMRC_Message.Length )
@@ -250,7 +251,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 					throw new ArgumentException( "An element size in the PMRC message is outside the message.", "PMRC_Message" );
 				}
 				PMRC_Message_Header_Bytes = new byte[PMRC_DataElement.data_size];
-				Buffer.BlockCopy( PMRC_Message, Convert.ToInt32( PMRC_MESSAGE.ObjectSize + PMRC_MESSAGE.offset[ i ] ) + PMRC_DataElement.ObjectSize, PMRC_Message_Header_Bytes, 0, Convert.ToInt32( PMRC_DataElement.data_size ) );
+				Buffer.BlockCopy( PMRC_Message, Convert.ToInt32( messageHeader.ObjectSize + messageHeader.offset[ i ] ) + PMRC_DataElement.ObjectSize, PMRC_Message_Header_Bytes, 0, Convert.ToInt32( PMRC_DataElement.data_size ) );
 				// The record type is chosen from the method code in the element header.
 				AnswerData[ i ] = GetPMRCMessageElement( PMRC_DataElement.data_type, PMRC_Message_Header_Bytes );
 			}
@@ -265,16 +266,16 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 		private static PMStructBase GetPMRCMessageElement( PMRC_METHOD Method, byte[] PMRC_DataElement )
 		{
 			string MethodName = Method.ToString();
-			MethodName = MethodName.Substring( 0, MethodName.LastIndexOf( '_' ) ) + "_PARAM" + MethodName.Substring( MethodName.LastIndexOf( '_' ), MethodName.Length - MethodName.LastIndexOf( '_' ) ); ;
+			MethodName = MethodName.Substring( 0, MethodName.LastIndexOf( '_' ) ) + "_PARAM" + MethodName.Substring( MethodName.LastIndexOf( '_' ), MethodName.Length - MethodName.LastIndexOf( '_' ) );
 			MethodName = "DRAVEVIO.Robotics.Processes.PickMaster." + MethodName;
-			PMStructBase o = (PMStructBase)Method.GetType().Assembly.CreateInstance( MethodName );
-			if ( o == null )
+			PMStructBase element = (PMStructBase)Method.GetType().Assembly.CreateInstance( MethodName );
+			if ( element == null )
 				throw new Exception( "Could not create an " + MethodName + " object." );
 			// UnPack demands exactly ObjectSize bytes, so an element whose data_size differs from
 			// the record size throws.
-			o.UnPack( PMRC_DataElement, true );
+			element.UnPack( PMRC_DataElement, true );
 
-			return o;
+			return element;
 		}
 	}
 }

@@ -121,9 +121,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 		protected void SetBoolean( bool Value, int iOffset )
 		{
 			if( Value )
-				SetInt32( (int)1, iOffset );
+				SetInt32( 1, iOffset );
 			else
-				SetInt32( (int)0, iOffset );
+				SetInt32( 0, iOffset );
 		}
 
 		protected Byte GetByte( int iOffset )
