@@ -92,9 +92,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
         /// <param name="iNewSize">Integer indicating the new size.</param>
         public void Setevent_listSize(int iNewSize)
         {
-            // The variable stays 0, so only the 102 fixed bytes are carried into the resized
-            // buffer.
-            int iSizeVarsPresent = 0;
             if (iNewSize < 0)
             {
               throw new ArgumentException("The size specifyed is invalid", "iNewSize");
@@ -110,7 +107,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster {
 
             byte[] TData = new byte[PMRC_EVENT_LISTFixedSize + (event_listElementLength * event_listElements)];
             // Only the fixed header is carried over, and the element bytes start as zeros.
-            Buffer.BlockCopy(m_Data, 0, TData, 0, PMRC_EVENT_LISTFixedSize + iSizeVarsPresent);
+            Buffer.BlockCopy(m_Data, 0, TData, 0, PMRC_EVENT_LISTFixedSize);
             m_Data = TData;
 
             // The new array holds empty strings, so Pack and EndianSwap can run over it at once.

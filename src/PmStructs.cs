@@ -31,7 +31,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 				// The per-entry size 100 must match the ObjectSize of each PMRC_STRING, because
 				// Pack and UnPack step through the entries by that ObjectSize while this total
 				// uses the literal value.
-				return PMRC_TARGET_LISTFixedSize + (targets_elements*100); 
+				return PMRC_TARGET_LISTFixedSize + (targets_elements*targetsElementLength); 
 			} 
 		}
 
@@ -83,9 +83,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			this.targets_elements = iNewSize;
 			// Entries are not kept across a resize. The buffer is reallocated, the old entry bytes
 			// are dropped, and the array is replaced with new empty strings.
-			byte[] newStructSize = new byte[PMRC_TARGET_LISTFixedSize + (this.targets_elements*100)];
-			Buffer.BlockCopy(m_Data, 0, newStructSize, 0, PMRC_TARGET_LISTFixedSize);
-			m_Data = newStructSize;
+			byte[] newData = new byte[PMRC_TARGET_LISTFixedSize + (this.targets_elements*targetsElementLength)];
+			Buffer.BlockCopy(m_Data, 0, newData, 0, PMRC_TARGET_LISTFixedSize);
+			m_Data = newData;
 			this.m_targets = new PMRC_STRING[this.targets_elements];
 			for (int i = 0; i < this.targets_elements; i++)
 				this.m_targets[i] = new PMRC_STRING();
@@ -181,7 +181,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			// expected size of 302, which passes. 350 bytes also gives 2 entries, but the expected
 			// 302 does not equal 350, so it throws. Anything shorter than 102 bytes works out to 0
 			// entries and an expected size of 102, so it throws as well.
-			targets_elements = (Data.Length - PMRC_TARGET_LISTFixedSize)/100;
+			targets_elements = (Data.Length - PMRC_TARGET_LISTFixedSize)/targetsElementLength;
 			if (Data.Length != ObjectSize)
 			{
 				throw new ArgumentOutOfRangeException("The Data parameter has the wrong size");
@@ -796,7 +796,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			get { 
 				// The per-entry size 100 must match each PMRC_STRING's ObjectSize, because Pack
 				// and UnPack step through the entries by that value.
-				return PMRC_OPERATION_LISTFixedSize + (operations_elements*100); 
+				return PMRC_OPERATION_LISTFixedSize + (operations_elements*operationsElementLength); 
 			} 
 		}
 
@@ -843,9 +843,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			this.operations_elements = 0;
 			base.Pack();
 			this.operations_elements = iNewSize;
-			byte[] newStructSize = new byte[PMRC_OPERATION_LISTFixedSize + (this.operations_elements*100)];
-			Buffer.BlockCopy(m_Data, 0, newStructSize, 0, PMRC_OPERATION_LISTFixedSize);
-			m_Data = newStructSize;
+			byte[] newData = new byte[PMRC_OPERATION_LISTFixedSize + (this.operations_elements*operationsElementLength)];
+			Buffer.BlockCopy(m_Data, 0, newData, 0, PMRC_OPERATION_LISTFixedSize);
+			m_Data = newData;
 			// The new array holds empty strings.
 			this.m_operations = new PMRC_STRING[this.operations_elements];
 			for (int i = 0; i < this.operations_elements; i++)
@@ -930,7 +930,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			// The count comes first because ObjectSize depends on it. For example, 202 bytes gives
 			// 1 entry and passes, while 250 bytes gives 1 entry against an expected 202 and
 			// throws.
-			operations_elements = (Data.Length - PMRC_OPERATION_LISTFixedSize)/100;
+			operations_elements = (Data.Length - PMRC_OPERATION_LISTFixedSize)/operationsElementLength;
 			if (Data.Length != ObjectSize)
 			{
 				throw new ArgumentOutOfRangeException("The Data parameter has the wrong size");
@@ -1480,7 +1480,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			get { 
 				// The per-entry size 100 must match each PMRC_STRING's ObjectSize, because the
 				// entries are stepped through by that value.
-				return PMRC_LAYER_LISTFixedSize + (layers_elements*100); 
+				return PMRC_LAYER_LISTFixedSize + (layers_elements*layersElementLength); 
 			} 
 		}
 
@@ -1526,9 +1526,9 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			this.layers_elements = 0;
 			base.Pack();
 			this.layers_elements = iNewSize;
-			byte[] newStructSize = new byte[PMRC_LAYER_LISTFixedSize + (this.layers_elements*100)];
-			Buffer.BlockCopy(m_Data, 0, newStructSize, 0, PMRC_LAYER_LISTFixedSize);
-			m_Data = newStructSize;
+			byte[] newData = new byte[PMRC_LAYER_LISTFixedSize + (this.layers_elements*layersElementLength)];
+			Buffer.BlockCopy(m_Data, 0, newData, 0, PMRC_LAYER_LISTFixedSize);
+			m_Data = newData;
 			this.m_layers = new PMRC_STRING[this.layers_elements];
 			for (int i = 0; i < this.layers_elements; i++)
 				this.m_layers[i] = new PMRC_STRING();
@@ -1611,7 +1611,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 		{
 			// The count is computed before the check because ObjectSize uses it. Inputs shorter
 			// than 102 bytes give 0 entries and an expected 102 bytes, so they throw.
-			layers_elements = (Data.Length - PMRC_LAYER_LISTFixedSize)/100;
+			layers_elements = (Data.Length - PMRC_LAYER_LISTFixedSize)/layersElementLength;
 			if (Data.Length != ObjectSize)
 			{
 				throw new ArgumentOutOfRangeException("The Data parameter has the wrong size");
