@@ -1829,7 +1829,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
       {
           // PMMGR_PROCID is a RAPID num, which holds a double. Convert.ToInt32 rounds to the
           // nearest integer, with ties going to even, so 3.0 becomes 3 and 2.5 becomes 2.
-          _rapidData = _rapid.GetRapidData("PMMGR_PROCID");
+          _rapidData = _rapid.GetRapidData(Constants_pmrc_d.pmrc_pmmgr_procid_pers_name);
         Num numrapid = (Num)_rapidData.Value;
         procid = Convert.ToInt32((double)numrapid);
       }
@@ -3562,20 +3562,20 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
               // The minimum accepted version is 5.0.81. For example, 4.9.200 and 5.0.80 fail,
               // while 5.0.81 and 5.1.0 pass.
-              if (Convert.ToUInt32(attrValueMajor) < 5)
+              if (Convert.ToUInt32(attrValueMajor) < Constants_pmconfig_d.pmconfig_major_version_req)
               {
                   versionOk = false;
               }
-              else if (Convert.ToUInt32(attrValueMinor) < 0 && Convert.ToUInt32(attrValueMajor) <= 5)
+              else if (Convert.ToUInt32(attrValueMinor) < Constants_pmconfig_d.pmconfig_minor_version_req && Convert.ToUInt32(attrValueMajor) <= Constants_pmconfig_d.pmconfig_major_version_req)
               {
                   versionOk = false;
               }
-              else if (Convert.ToUInt32(attrValueBuild) < 81 && Convert.ToUInt32(attrValueMajor) <= 5 && Convert.ToUInt32(attrValueMinor) <= 0)
+              else if (Convert.ToUInt32(attrValueBuild) < Constants_pmconfig_d.pmconfig_build_version_req && Convert.ToUInt32(attrValueMajor) <= Constants_pmconfig_d.pmconfig_major_version_req && Convert.ToUInt32(attrValueMinor) <= Constants_pmconfig_d.pmconfig_minor_version_req)
               {
                   versionOk = false;
               }
               _currentVersion = attrValueMajor + "." + attrValueMinor + "." + attrValueBuild;
-              _minVersion = Convert.ToString(5) + "." + Convert.ToString(0) + "." + Convert.ToString(81);
+              _minVersion = Convert.ToString(Constants_pmconfig_d.pmconfig_major_version_req) + "." + Convert.ToString(Constants_pmconfig_d.pmconfig_minor_version_req) + "." + Convert.ToString(Constants_pmconfig_d.pmconfig_build_version_req);
               // The creation date stored here is what CheckDate later compares against.
               getAttributeData(XmlSetupNodeList, 0, "Date", out _projectDate);
 
