@@ -92,7 +92,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         {
             try
             {
-                if ((NewState == 2)
+                if ((NewState == (byte)ActivatorStates.IDLE)
                      && _iNbStates != 3)
                     return;
 
@@ -103,18 +103,18 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
                 switch ( NewState )
                 {
-                    case 0:
+                    case (byte)ActivatorStates.ACTIVE:
                         bytPattern = _bytActivate;
                         break;
-                    case 1:
+                    case (byte)ActivatorStates.DEACTIVE:
                         bytPattern = _bytDeactivate;
                         break;
-                    case 2:
+                    case (byte)ActivatorStates.IDLE:
                         bytPattern = _bytIdle;
                         break;
                 }
                 // State holds the state index, as the Boolean[] overload leaves it.
-                if (NewState <= 2)
+                if (NewState <= (byte)ActivatorStates.IDLE)
                     _bytActivatorState = (SByte)NewState;
 
                 // Converts the chosen pattern into bits starting from the lowest, then shifts them
@@ -172,11 +172,11 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 
                 // A pattern matching none of the three leaves the previous state unchanged.
                 if (bytState == _bytActivate)
-                    _bytActivatorState = 0;
+                    _bytActivatorState = (SByte)ActivatorStates.ACTIVE;
                 else if (bytState == _bytDeactivate)
-                    _bytActivatorState = 1;
+                    _bytActivatorState = (SByte)ActivatorStates.DEACTIVE;
                 else if (bytState == _bytIdle)
-                    _bytActivatorState = 2;
+                    _bytActivatorState = (SByte)ActivatorStates.IDLE;
             }
             catch (Exception ex)
             {
