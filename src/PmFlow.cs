@@ -214,10 +214,6 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
         {
             this._strName = Name;
             _index = index;
-            // These collections are also created by the field initializers, so they are built
-            // twice; the second instances are the ones kept.
-            _collSlaveStatistics = new PmSlaveStatisticsCollection();
-            _collFlowProducts = new PmFlowProductCollection();
         }
 
         #endregion
