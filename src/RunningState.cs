@@ -73,9 +73,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     public override void OnPMRCProjectStateChanged(PmUplink.ProjectStateEventArgs e)
     {
       // Either a PMRC error or a PMRC stop ends the project. RAPID is not stopped from this state.
-      PMRC_PROJECT_STATE state = e.State;
-
-      switch (state)
+      switch (e.State)
       {
         case PMRC_PROJECT_STATE.PMRC_PROJECT_ERROR:
           Machine.ChangeState(StateID.Stopped);

@@ -225,9 +225,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     /// <param name="e">Contains the new state of the PMRC.</param>
     public override void OnPMRCProjectStateChanged(PmUplink.ProjectStateEventArgs e)
     {
-      PMRC_PROJECT_STATE state = e.State;
-
-      switch (state)
+      switch (e.State)
       {
         // On a PMRC error RAPID is stopped too if it runs. A failing stop is ignored, so the move
         // to Stopped still happens.

@@ -112,9 +112,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
     /// <param name="e">Contains the new state of the PMRC.</param>
     public override void OnPMRCProjectStateChanged(PmUplink.ProjectStateEventArgs e)
     {
-      PMRC_PROJECT_STATE state = e.State;
-
-      switch (state)
+      switch (e.State)
       {
         case PMRC_PROJECT_STATE.PMRC_PROJECT_ERROR:
           Machine.ChangeState(StateID.Stopped);
