@@ -1130,7 +1130,7 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
                 // 164 + 24 * 152 = 3812, ending at 3964 where products_in_tool begins. The stride
                 // is taken from each slave's ObjectSize, so a slave size that differs from 152
                 // would shift every later slave and overrun the slaves block.
-                Buffer.BlockCopy(m_slaves[i].Pack(), 0, m_Data, slavesOffset + i * (int)m_slaves[i].ObjectSize, (int)m_slaves[i].ObjectSize);
+                Buffer.BlockCopy(m_slaves[i].Pack(), 0, m_Data, slavesOffset + i * m_slaves[i].ObjectSize, m_slaves[i].ObjectSize);
             }
 
             // Clone it and return the clone
@@ -1180,14 +1180,14 @@ namespace DRAVEVIO.Robotics.Processes.PickMaster
 			for (int i = 0; i < slavesElements; ++i)
 			{
 				m_slaves[i] = new PMRC_QUEUE_RECOVER_DATA();
-				byte[] slaveIElement = new byte[m_slaves[i].ObjectSize];
+				byte[] slaveData = new byte[m_slaves[i].ObjectSize];
 				// Slave i is read from the same offsets Pack writes to: 164 + i * 152. Keep this
 				// stride in step with the Pack loop, or the slaves will not survive a round trip.
-				Buffer.BlockCopy(m_Data, slavesOffset + i * (int)m_slaves[i].ObjectSize, slaveIElement, 0, (int)m_slaves[i].ObjectSize);
+				Buffer.BlockCopy(m_Data, slavesOffset + i * m_slaves[i].ObjectSize, slaveData, 0, m_slaves[i].ObjectSize);
 				// Each slave is unpacked in its raw order here. The network-to-host swap for all
 				// slaves happens once, through EndianSwap(false) below, so swapping here as well
 				// would convert each slave twice.
-				m_slaves[i].UnPack(slaveIElement);
+				m_slaves[i].UnPack(slaveData);
 			}
 
             // Change endianess if the data comes from the network,

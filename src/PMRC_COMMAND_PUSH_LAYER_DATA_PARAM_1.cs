@@ -145,7 +145,7 @@ public class PMRC_COMMAND_PUSH_LAYER_DATA_PARAM_1 : PMStructBase, ICloneable {
 	if(bRequestNetworkByteOrder) EndianSwap(true);
 	byte[] Temp;
 	for(int i=0; i<layerElements; i++) {
-	  Temp = (byte[])layer[i].Pack();
+	  Temp = layer[i].Pack();
 	  // Slots are placed at 12 + i * ObjectSize, so every layer must be exactly 252 bytes long.
 	  System.Buffer.BlockCopy(Temp, 0, m_Data, PMRC_COMMAND_PUSH_LAYER_DATA_PARAM_1FixedSize + i*layer[i].ObjectSize, layer[i].ObjectSize);
 	}

@@ -158,7 +158,7 @@ public class PMRC_COMMAND_PUSH_OPERATION_DATA_PARAM_1 : PMStructBase, ICloneable
 	if(bRequestNetworkByteOrder) EndianSwap(true);
 	byte[] Temp;
 	for(int i=0; i<operationElements; i++) {
-	  Temp = (byte[])operation[i].Pack();
+	  Temp = operation[i].Pack();
 	  // The offset uses each element's own ObjectSize, which assumes every element equals
 	  // operationElementLength (216 bytes).
 	  System.Buffer.BlockCopy(Temp, 0, m_Data, PMRC_COMMAND_PUSH_OPERATION_DATA_PARAM_1FixedSize + i*operation[i].ObjectSize, operation[i].ObjectSize);
